@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace RalroZa {
+    public class Lookup {
+        public static string getStringFromCaretPosition(RichTextBox richTextBox) {
+            Console.WriteLine("getStringFromCaretPosition() says hi");
+            if (richTextBox.Text.Length == 0) {
+                return string.Empty;
+            }
+            if (richTextBox.TextLength == richTextBox.SelectionStart) {
+                return string.Empty;
+            }
+            if (richTextBox.Text[richTextBox.SelectionStart] == ' ') {
+                return string.Empty;
+            }
+            int firstCharIndexOfCurrentLine = richTextBox.GetFirstCharIndexOfCurrentLine();
+            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(firstCharIndexOfCurrentLine);
+            int caretOffset = richTextBox.SelectionStart - firstCharIndexOfCurrentLine;
+            string line = richTextBox.Lines[lineFromCharIndex];
+            int wordEnd = line.IndexOf(' ', caretOffset);
+            if (wordEnd == -1) {
+                wordEnd = line.Length;
+            }
+            string reversedLine = new string(line.ToCharArray().Reverse<char>().ToArray<char>());
+            int reversedWordStart = reversedLine.IndexOf(' ', line.Length - wordEnd);
+            if (reversedWordStart == -1) {
+                reversedWordStart = reversedLine.Length;
+            }
+            int wordStart = line.Length - reversedWordStart;
+            return line.Substring(wordStart, wordEnd - wordStart);
+        }
+
+        public static int getCurrentLineEndingIndex(RichTextBox richTextBox) {
+            try
+            {
+                int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.SelectionStart);
+                int length = richTextBox.Lines[lineFromCharIndex].Length;
+                return richTextBox.GetFirstCharIndexFromLine(lineFromCharIndex) + length;
+            } catch
+            {
+                return 0;
+            }
+        }
+
+        public static int getCurrentLineIdent(RichTextBox richTextBox) {
+            try
+            {
+                int firstCharIndexOfCurrentLine = richTextBox.GetFirstCharIndexOfCurrentLine();
+                int lineFromCharIndex = richTextBox.GetLineFromCharIndex(firstCharIndexOfCurrentLine);
+                return Lookup.getLineIndent(richTextBox, lineFromCharIndex);
+            }  catch
+            {
+                return 0;
+            }
+        }
+
+        public static int getLineIndent(RichTextBox richTextBox, int line) {
+            try
+            {
+                int length = richTextBox.Lines[line].Length;
+                int trimmedLength = richTextBox.Lines[line].TrimStart(Array.Empty<char>()).Length;
+                return length - trimmedLength;
+            } catch
+            {
+                return 0;
+            }
+        }
+
+        public static string GetDocumentTitle(RichTextBox richTextBox) {
+            Func<string, bool> isTitleSide = delegate (string line)
+            {
+                return line.Length > 2 && line.StartsWith("| ") && line.EndsWith(" |");
+            };
+
+            Func<string, bool> isTitleTopOrBottom = delegate (string line)
+            {
+                return line.StartsWith("+-") && line.EndsWith("-+");
+            };
+
+            string title = string.Empty;
+            using (IEnumerator<string> enumerator = richTextBox.Lines.Take(20).GetEnumerator()) {
+                while (enumerator.MoveNext() && string.IsNullOrEmpty(title)) {
+                    if (isTitleTopOrBottom(enumerator.Current.Trim())) {
+                        while (enumerator.MoveNext() && string.IsNullOrEmpty(title)) {
+                            string trimmedLine = enumerator.Current.Trim();
+                            if (!isTitleSide(trimmedLine)) {
+                                break;
+                            }
+                            if (trimmedLine.Count(delegate (char x)
+                {
+                    return char.IsLetterOrDigit(x);
+                    }) > 2) {
+                                trimmedLine = trimmedLine.Remove(trimmedLine.IndexOf("|"), 1);
+                                trimmedLine = trimmedLine.Remove(trimmedLine.LastIndexOf("|"), 1);
+                                trimmedLine = trimmedLine.Trim();
+                                title = trimmedLine;
+                            }
+                        }
+                    }
+                }
+            }
+            return title;
+        }
+
+        public static int[] getSelectedLines(RichTextBox richTextBox) {
+            List<int> result = new List<int>();
+            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.GetFirstCharIndexOfCurrentLine());
+            int lineCount = richTextBox.SelectedText.Split(new char[]
+                {
+                '\n'
+                }).Count<string>();
+            if (richTextBox.SelectedText.EndsWith("\n")) {
+                lineCount--;
+            }
+            for (int i = lineFromCharIndex; i < lineFromCharIndex + lineCount; i++) {
+                result.Add(i);
+            }
+            return result.ToArray();
+        }
+
+        public static List<string> GetSelectedLinesContent(RichTextBox rtb) {
+            int[] selectedLines = Lookup.getSelectedLines(rtb);
+            int totalLength = 0;
+            foreach (int line in selectedLines) {
+                totalLength += rtb.Lines[line].Length + 1;
+            }
+            int firstCharIndexFromLine = rtb.GetFirstCharIndexFromLine(selectedLines[0]);
+            rtb.Select(firstCharIndexFromLine, totalLength);
+            List<string> list = rtb.SelectedText.Split(new string[]
+                {
+                "\n"
+                }, StringSplitOptions.None).ToList<string>();
+            if (list[list.Count - 1].Length == 0) {
+                rtb.Select(firstCharIndexFromLine, totalLength - (list[list.Count - 1].Length + 1));
+                list.RemoveAt(list.Count - 1);
+            }
+            return list;
+        }
+    }
+}

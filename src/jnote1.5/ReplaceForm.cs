@@ -1,0 +1,302 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace RalroZa
+{
+    public partial class ReplaceForm : Form
+    {
+        private string initialsearchstring = "Search for...";
+        private string initialreplacestring = "Replace with...";
+        private bool removedStartingSearchText;
+        private bool removedStartingReplaceText;
+        private int findIndex;
+        private int searchHitCounter;
+        private string previousSearch;
+        private bool searchOverTheEdge;
+        public RichTextBox parentText;
+
+        public Color highlightColor;
+
+
+        public ReplaceForm(ref RichTextBox richtextbox,ColorScheme colorScheme)
+        {
+            InitializeComponent();
+            searchInputTextbox.SelectionStart = 0;
+            parentText = richtextbox;
+            searchInputTextbox.Text = initialsearchstring;
+            replaceInputTextBox.Text = initialreplacestring;
+            searchInputTextbox.ForeColor = Color.Gray;
+            replaceInputTextBox.ForeColor = Color.Gray;
+            highlightColor = colorScheme.Highlight;
+        }
+
+        public bool Focus()
+        {
+            base.Focus();
+            searchInputTextbox.Focus();
+            searchInputTextbox.SelectionStart = 0;
+            return true;
+        }
+
+        private void cancelButton_click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void searchInputTexbox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (searchInputTextbox.Text == initialsearchstring && !removedStartingSearchText)
+            {
+                searchInputTextbox.ForeColor = Color.Black;
+                searchInputTextbox.Clear();
+                removedStartingSearchText = true;
+            }
+        }
+
+        private void replaceInputTextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (replaceInputTextBox.Text == initialreplacestring && !removedStartingReplaceText)
+            {
+                replaceInputTextBox.ForeColor = Color.Black;
+                replaceInputTextBox.Clear();
+                removedStartingReplaceText = true;
+            }
+        }
+
+        public RichTextBoxFinds getSearchOptions()
+        {
+            RichTextBoxFinds searcehoptins = RichTextBoxFinds.None;
+            if(matchwholeCheckBox.Checked)
+            {
+                searcehoptins |= RichTextBoxFinds.WholeWord;
+            }
+            if(caseSenstitiveCheckbox.Checked)
+            {
+                searcehoptins |= RichTextBoxFinds.MatchCase;
+            }
+            return searcehoptins;
+        }
+
+
+        private void hightlight()
+        {
+            int e = 0;
+            do
+            {
+                e = parentText.Find(searchInputTextbox.Text, e, getSearchOptions());
+                if (e > -1)
+                {
+                    //Select the word that we have found
+                    //Highlight word
+                    parentText.Select(e, searchInputTextbox.Text.Length);
+                    parentText.SelectionBackColor = highlightColor;
+                    e += 1;
+                }
+            } while (e > 0);
+        }
+
+        private void find()
+        {
+            bool e = false;
+            Action highlightAction = new Action(() =>
+            {
+                try
+                {
+                    parentText.SelectionStart = findIndex;
+                    parentText.ScrollToCaret();
+                    searchHitCounter++;
+                    findIndex += 1;
+                    previousSearch = searchInputTextbox.Text;
+                }
+                catch
+                {
+
+                }
+            });
+            if (previousSearch != searchInputTextbox.Text)
+            {
+                searchHitCounter = 0;
+                previousSearch = searchInputTextbox.Text;
+                searchOverTheEdge = false;
+            }
+            //the 2nd if-statement makes cursor act natural when we have moved around in
+            //the text field by using arrows.
+            if (findIndex > 0 && parentText.SelectionStart != findIndex - 1)
+            {
+                findIndex = parentText.SelectionStart;
+            }
+            if (findIndex < 0)
+            {
+                findIndex = 0;
+                searchOverTheEdge = true;
+            }
+            findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+            if (findIndex > -1)
+            {
+                highlightAction();
+            }
+            else
+            {
+                if (searchHitCounter == 0 && searchOverTheEdge == true)
+                {
+                    MessageBox.Show("The document does not contain " + searchInputTextbox.Text + ".", "Nothing to replace", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    findIndex = 0;
+                    searchOverTheEdge = true;
+                    findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+                    if (findIndex < 0 && searchOverTheEdge == true)
+                    {
+                        MessageBox.Show("The document does not contain " + searchInputTextbox.Text +
+                                ".", "Nothing to replace", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else if (findIndex > -1)
+                    {
+                        highlightAction();
+                    }
+                }
+            }
+        }
+
+        private void SearchForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.L || e.KeyCode == Keys.F))
+            {
+                searchInputTextbox.Focus();
+                searchInputTextbox.SelectAll();
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
+            else if (e.KeyCode == Keys.Return)
+            {
+                nextButton.PerformClick();
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            } 
+            else if (e.KeyCode == Keys.Escape)
+            {
+                cancelButton_click(sender, e);
+            }
+            else if (e.Modifiers == Keys.Alt && e.KeyCode == Keys.S)
+            {
+                searchButton_Click(sender, e);
+            }
+            else if (e.Modifiers == Keys.Alt && e.KeyCode == Keys.J)
+            {
+                highlightButton_Click(sender, e);
+            }
+            else if (e.Modifiers == Keys.Alt && e.KeyCode == Keys.C)
+            {
+                cancelButton_click(sender, e);
+            }
+        }
+
+        private void highlightButton_Click(object sender, EventArgs e)
+        {
+            hightlight();
+        }
+
+        private void searchInputTextbox_Enter(object sender, EventArgs e)
+        {
+            if (!removedStartingSearchText)
+            {
+                searchInputTextbox.SelectionStart = 0;
+            }
+        }
+
+        private void replaceInputTextBox_Enter(object sender, EventArgs e)
+        {
+            if (!removedStartingReplaceText)
+            {
+                replaceInputTextBox.SelectionStart = 0;
+            }
+        }
+
+        private void searchInputTextbox_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!removedStartingSearchText)
+            {
+                searchInputTextbox.SelectionStart = 0;
+            }
+        }
+
+        private void replaceInputTextBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!removedStartingReplaceText)
+            {
+                replaceInputTextBox.SelectionStart = 0;
+            }
+        }
+
+        private void hightlightButton_Click(object sender, EventArgs e)
+        {
+            hightlight();
+        }
+
+        private void searchButton_Click(object sender, EventArgs e)
+        {
+            if (removedStartingReplaceText)
+            {
+                find();
+            }
+        }
+
+        private void nextButton_Click(object sender, EventArgs e)
+        {
+            if (removedStartingSearchText)
+            {
+                find();
+            }
+        }
+
+        private void replaceButton_Click(object sender, EventArgs e)
+        {
+            if (parentText.SelectionLength > 0 && parentText.SelectedText == searchInputTextbox.Text)
+            {
+                parentText.SelectedText = removedStartingReplaceText ? replaceInputTextBox.Text : "";
+                nextButton.PerformClick();
+            }
+            else
+            {
+                nextButton.PerformClick();
+            }
+        }
+
+        private void replaceAllButton_Click(object sender, EventArgs e)
+        {
+            int findIndex = 0;
+            do
+            {
+                findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+                if (findIndex > -1)
+                {
+                    parentText.Select(findIndex, searchInputTextbox.Text.Length);
+                    string replacement = removedStartingReplaceText ? replaceInputTextBox.Text : "";
+                    parentText.SelectedText = replacement;
+                    findIndex += Math.Max(1, replacement.Length);
+                }
+            } while (findIndex > 0);
+        }
+
+        private void EnteringForm(object sender, EventArgs e)
+        {
+            this.Opacity = 1.00;
+        }
+
+        private void LeavingForm(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Opacity = 0.50;
+            }
+            catch
+            {
+
+            }
+        }
+    }
+}
