@@ -12,20 +12,6 @@ namespace RalroZa
     public partial class Form1 : Form
     {
 
-        ColorScheme currentColorScheme;
-        SearchForm searchform;
-        DateTime displayFollowupFormTimestamp;
-
-        ToolStripMenuItem taskToolStripMenuItem;
-        ToolStripMenuItem goToolStripMenuItem;
-        ToolStripMenuItem tableStripMenuItem12;
-        ToolStripMenuItem templateToolStripMenuItem;
-        ToolStripMenuItem customTemplateHeaderStripMenuItem;
-        ContextMenuStrip browsingContextMenuStrip;
-        TabControl tabControl;
-        TimeSpan displayFollowupFormThreshold;
-        List<FollowupEntity> displayFollowupLastRun;
-
         private void cooperativeChangeDetected(object sender, FileSystemEventArgs e)
         {
 

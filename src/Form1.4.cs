@@ -195,13 +195,13 @@ namespace RalroZa
 				this.disableCoop();
 
 				// Garbage cleaning first
-				this.TextChangedEventHandler(add: false);
-				this.backgroundProcessingHandler(add: false);
+				this.TextChangedEventHandler(enable: false);
+				this.backgroundProcessingHandler(enable: false);
 				if (this.GetCurrentFile().fileSystemWatcher != null)
 				{
 					this.GetCurrentFile().fileSystemWatcher.Dispose();
 				}
-				this.TablControlIndexdChangeEvent(add: false);
+				this.TablControlIndexdChangeEvent(enable: false);
 
 				int index = this.tabControl.SelectedIndex;
 
@@ -212,11 +212,11 @@ namespace RalroZa
 					this.tabControl.SelectedIndex = index - 1;
 				}
 
-				this.TablControlIndexdChangeEvent(add: true);
+				this.TablControlIndexdChangeEvent(enable: true);
 				this.BringControlToFront(this.GetCurrentTab(), "HaltBackground");
 				tabControl_SelectedIndexChanged(sender, e);
-				this.TextChangedEventHandler(add: true);
-				this.backgroundProcessingHandler(add: true);
+				this.TextChangedEventHandler(enable: true);
+				this.backgroundProcessingHandler(enable: true);
 				this.BringControlToFront(this.GetCurrentTab(), "RichTextbox");
 
 			}
@@ -293,8 +293,11 @@ namespace RalroZa
 			tsi.DisplayStyle = ToolStripItemDisplayStyle.Image;
 			tsi.Click += new EventHandler(printToolStripMenuItem_Click_1);
 
-			((ToolStrip)this.printPreviewDialog.Controls[1]).Items.RemoveAt(0);
-			((ToolStrip)this.printPreviewDialog.Controls[1]).Items.Insert(0, tsi);
+			foreach (ToolStrip toolStrip in this.printPreviewDialog.Controls.OfType<ToolStrip>()) // Mono's dialog has a ToolBar instead
+			{
+				toolStrip.Items.RemoveAt(0);
+				toolStrip.Items.Insert(0, tsi);
+			}
 
 			this.printPreviewDialog.ShowDialog();
 

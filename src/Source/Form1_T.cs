@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using ElbenoLicenseSystem;
-using JNote.Master;
-using CSharpWindowsForms;
 
 
 namespace RalroZa

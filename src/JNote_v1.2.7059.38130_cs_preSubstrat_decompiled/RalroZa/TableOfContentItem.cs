@@ -1,0 +1,9 @@
+namespace RalroZa
+{
+    public class TableOfContentItem
+    {
+        public string headline;
+        public int line;
+        public int level;
+    }
+}
