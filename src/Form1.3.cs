@@ -563,7 +563,7 @@ namespace RalroZa
             int ss = rtb.SelectionStart;
 
             RichTextBox WorkBox = new RichTextBox();
-            WorkBox.Rtf = rtb.Rtf;
+            WorkBox.Rtf = Helpers.MonoSafeRtf(rtb.Rtf, rtb.Text);
             WorkBox.WordWrap = rtb.WordWrap;
             WorkBox.Font = rtb.Font;
             WorkBox.ForeColor = rtb.ForeColor;
@@ -613,7 +613,8 @@ namespace RalroZa
             if (WorkBox.TextLength > 0)
             {
                 rtb.SelectAll();
-                rtb.SelectedRtf = WorkBox.Rtf.Remove(WorkBox.Rtf.Length - 6, 6);
+                string markedUpRtf = Helpers.MonoSafeRtf(WorkBox.Rtf, WorkBox.Text);
+                rtb.SelectedRtf = markedUpRtf.Remove(markedUpRtf.Length - 6, 6);
                 rtb.DeselectAll();
             }
 

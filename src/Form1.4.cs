@@ -312,17 +312,17 @@ namespace RalroZa
 
 		private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{a}");
+			System.Windows.Forms.SendKeys.Send("^a");
 		}
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{c}");
+			System.Windows.Forms.SendKeys.Send("^c");
 		}
 
 		private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{v}");
+			System.Windows.Forms.SendKeys.Send("^v");
 		}
 
 
@@ -360,7 +360,7 @@ namespace RalroZa
 		private void copyPointtopointToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			RichTextBox rtb = GetCurrentRichTextBox();
-			PTPCopyForm ptpcp = new PTPCopyForm(ref rtb, rtb.SelectedRtf, rtb.BackColor);
+			PTPCopyForm ptpcp = new PTPCopyForm(ref rtb, Helpers.MonoSafeRtf(rtb.SelectedRtf, rtb.SelectedText), rtb.BackColor);
 			ptpcp.Show();
 		}
 
@@ -546,12 +546,12 @@ namespace RalroZa
 		}
 		private void undoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{z}");
+			System.Windows.Forms.SendKeys.Send("^z");
 		}
 
 		private void redoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{y}");
+			System.Windows.Forms.SendKeys.Send("^y");
 		}
 
 

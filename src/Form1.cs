@@ -290,7 +290,7 @@ namespace RalroZa
 
             // Sanitize entire richtextbox
             RichTextBox sanitizedRtb = new RichTextBox();
-            sanitizedRtb.Rtf = rtb.Rtf;
+            sanitizedRtb.Rtf = Helpers.MonoSafeRtf(rtb.Rtf, rtb.Text);
             sanitizedRtb.WordWrap = rtb.WordWrap;
             sanitizedRtb.Font = rtb.Font;
             sanitizedRtb.ForeColor = rtb.ForeColor;
@@ -312,7 +312,8 @@ namespace RalroZa
             if (sanitizedRtb.TextLength > 0)
             {
                 rtb.SelectAll();
-                rtb.SelectedRtf = sanitizedRtb.Rtf.Remove(sanitizedRtb.Rtf.Length - 6, 6); // remove the last \par! Otherwise textbox.Text.Lines doesn't work!
+                string sanitizedRtf = Helpers.MonoSafeRtf(sanitizedRtb.Rtf, sanitizedRtb.Text);
+                rtb.SelectedRtf = sanitizedRtf.Remove(sanitizedRtf.Length - 6, 6); // remove the last \par! Otherwise textbox.Text.Lines doesn't work!
                 GetCurrentRichTextBox().DeselectAll();
             }
 

@@ -59,21 +59,4 @@ namespace RalroZa
     public class LicenseQuestion : Form { }
     public class JNoteSetup : Form { }
     public class SettingsForm : Form { }
-    // --- issue 9
-    public class Updater
-    {
-        public enum UpdaterCode { UpdateAvailable = 1, UpToDate, CurrentIsNever, UnknownError, UpdateFailedUnknown, DownloadSuccess, DownloadFailed, TempDirectoryCreationFailed, UpdateFailedRotation, PrecheckOK, TempDirectoryRemovalSuccess }
-        public static Version version = new Version(1, 0);
-        public string tempdir;
-        public Updater(string location) { }
-        public void GetManifest(string location) { }
-        public UpdaterCode CheckForUpdates(Version v) { return 0; }
-        public string GetHeadline(Version v) { return null; }
-        public string GetChangelog(Version v) { return null; }
-        public UpdaterCode Precheck() { return 0; }
-        public UpdaterCode DownloadUpdate() { return 0; }
-        public bool DeleteBakFiles() { return true; }
-        public UpdaterCode DeleteTempDir() { return 0; }
-    }
-    public class JNoteUpdateSuccess : UserControl { public TextBox messageTextbox = new TextBox(); }
 }

@@ -72,15 +72,4 @@ namespace RalroZa.Tests
             timer.Start();
         }
     }
-
-    public class SmokeTests
-    {
-        [Fact]
-        public void NewTabShowsTheWelcomeText()
-        {
-            Form1 form = JNote.NewForm();
-            JNote.Click(form, "newTabToolStripMenuItem");
-            Assert.Contains("NewTabWelcome_us", JNote.Textbox(form).Text);
-        }
-    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -15,6 +16,7 @@ namespace RalroZa
         public static bool saveSettings()
         {
             bool saved = false;
+            Settings.Default.Recentfiles = Settings.Default.Recentfiles; // Mono only saves a collection changed in place when it is set again
             for (int i = 0; i < 10; i++)
             {
                 try
@@ -271,6 +273,38 @@ namespace RalroZa
                 stringBuilder.Append(item);
             }
             return stringBuilder.ToString();
+        }
+
+        /// <summary>
+        /// Mono's RichTextBox writes a character from 0x80 up as \' and its hex code, which its reader takes for \'XX
+        /// and text. Those characters of the text are written as \uN? instead; RTF from elsewhere is left as it is.
+        /// </summary>
+        public static string MonoSafeRtf(string rtf, string text)
+        {
+            if (!rtf.Contains(@"{\*\generator Mono RichTextBox;}"))
+            {
+                return rtf;
+            }
+            Queue<char> nonAscii = new Queue<char>(text.Where(c => c >= 0x80));
+            StringBuilder safeRtf = new StringBuilder();
+            for (int i = 0; i < rtf.Length; i++)
+            {
+                if (rtf[i] == '\\' && i + 1 < rtf.Length && rtf[i + 1] == '\'' && nonAscii.Count > 0)
+                {
+                    int code = nonAscii.Dequeue();
+                    safeRtf.Append("\\u" + code + "?");
+                    i += 1 + code.ToString("X").Length;
+                }
+                else if (rtf[i] == '\\' && i + 1 < rtf.Length)
+                {
+                    safeRtf.Append(rtf, i++, 2);
+                }
+                else
+                {
+                    safeRtf.Append(rtf[i]);
+                }
+            }
+            return safeRtf.ToString();
         }
 
         public static string Reverse(string s)

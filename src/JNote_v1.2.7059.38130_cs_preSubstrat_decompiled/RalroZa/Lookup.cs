@@ -107,7 +107,7 @@ namespace RalroZa {
 
         public static int[] getSelectedLines(RichTextBox richTextBox) {
             List<int> result = new List<int>();
-            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.GetFirstCharIndexOfCurrentLine());
+            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.SelectionStart); // Mono's current line is the one the selection ends in
             int lineCount = richTextBox.SelectedText.Split(new char[]
                 {
                 '\n'
