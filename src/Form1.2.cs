@@ -635,6 +635,7 @@ namespace RalroZa
             {
                 JNoteSetup setup = new JNoteSetup();
                 setup.ShowDialog();
+                LoadSettings();
                 Settings.Default.FirstTimeRunWizardExecuted = true;
                 Helpers.saveSettings();
             }

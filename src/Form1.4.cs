@@ -66,7 +66,7 @@ namespace RalroZa
 		public RichTextBox GetNewRichTextBox(bool includeEventHandlers = true)
 		{
 			// Build a new RichTextBox control.
-			RichTextBox editorBox = new RichTextBox();
+			RichTextBox editorBox = new JNoteRichTextBox();
 
 			// Set name (used to identify the textbox within the tab)
 			editorBox.Name = "RichTextbox";
@@ -697,7 +697,7 @@ namespace RalroZa
 				char[] adjictedicons = Tasks.tasksicons.Where(icon => icon != '■').ToArray();
 				int _taskCharIndex = this.GetCurrentRichTextBox().Find(adjictedicons, lineStart, lineStart + 1);
 
-				if (_taskCharIndex >= 0)
+				if (_taskCharIndex >= 0 && fromtolines[1] > 0) // a line that is no task gives the block 0, 0
 				{
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | Canceled"))
 					{

@@ -309,7 +309,7 @@ namespace RalroZa
             Formater.SetSelectionTab(ref sanitizedRtb);
 
             //if there has been formatting
-            if (sanitizedRtb.TextLength > 0)
+            if (rtb.TextLength > 0) // Mono reads an empty box's RTF back as one line break
             {
                 rtb.SelectAll();
                 string sanitizedRtf = Helpers.MonoSafeRtf(sanitizedRtb.Rtf, sanitizedRtb.Text);
@@ -635,11 +635,11 @@ namespace RalroZa
             // open in JNote?
             if (hyperlink.ToLower().EndsWith(".txt") || hyperlink.ToLower().EndsWith(".log"))
             {
-                string path = hyperlink.ToLower().Substring("file://".Length);
+                string path = hyperlink.Substring("file://".Length);
 
                 if (!System.IO.Path.IsPathRooted(path) && GetCurrentFile().filename != null) // is the link a full path or relative?
                 {
-                    path = GetCurrentFile().filename.Substring(0, GetCurrentFile().filename.LastIndexOf('\\')) + System.IO.Path.DirectorySeparatorChar + path;
+                    path = System.IO.Path.GetDirectoryName(GetCurrentFile().filename) + System.IO.Path.DirectorySeparatorChar + path;
                 }
 
                 if ((ModifierKeys & Keys.Shift) != 0) // Shift => open a new window
@@ -698,7 +698,7 @@ namespace RalroZa
 
                                         if (!System.IO.Path.IsPathRooted(path)) // is the link a full path or relative?
                                         {
-                                            path = GetCurrentFile().filename.Substring(0, GetCurrentFile().filename.LastIndexOf('\\')) + System.IO.Path.DirectorySeparatorChar + path;
+                                            path = System.IO.Path.GetDirectoryName(GetCurrentFile().filename) + System.IO.Path.DirectorySeparatorChar + path;
                                         }
 
                                         System.IO.File.Create(path).Dispose(); // File.Create() locks the file by default - Dispose() releases it again.

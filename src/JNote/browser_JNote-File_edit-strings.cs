@@ -121,6 +121,7 @@ namespace RalroZa
             {
                 addCommentToTask(sender, e);
                 e.Handled = true;
+                e.SuppressKeyPress = true;
             }
             // Going into 'Table row' and 'Ascii unordered list' additions mode
             else if (returnkey && isTable(currentRichTextBox.SelectionStart))
@@ -134,6 +135,7 @@ namespace RalroZa
                 }
                 // Prevent line breaks
                 e.Handled = true;
+                e.SuppressKeyPress = true;
             }
             // Going into  'Ascii list' mode
             else if (returnkey)
@@ -154,6 +156,7 @@ namespace RalroZa
                     {
                         addCommentToTask(sender, e);
                         e.Handled = true;
+                        e.SuppressKeyPress = true;
                         return;
                     };
                     return;
@@ -172,6 +175,7 @@ namespace RalroZa
                             int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(currentRichTextBox.GetLineFromCharIndex(block2[1]) - 1) + GetCurrentRichTextBox().Lines[GetCurrentRichTextBox().GetLineFromCharIndex(block2[1])].Length - currentRichTextBox.Lines[currentRichTextBox.GetLineFromCharIndex(block2[1])].TrimStart().Length;
                             currentRichTextBox.SelectionStart = lineStart + 2;
                             e.Handled = true;
+                            e.SuppressKeyPress = true;
                             return;
                         };
                         return;
@@ -190,6 +194,7 @@ namespace RalroZa
                                 string append = Helpers.charFactory(' ', numOfSpaces);
                                 currentRichTextBox.SelectedText = Environment.NewLine + append;
                                 e.Handled = true;
+                                e.SuppressKeyPress = true;
                             }
                         }
                     };
@@ -317,6 +322,7 @@ namespace RalroZa
 
         private void goToToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            goToLineToolStripMenuItem1_Click(sender, e);
         }
 
         private void TextChangedEventHandler(JNoteTabPage tab, bool enable)
@@ -480,6 +486,7 @@ namespace RalroZa
                     backgroundProcessingHandler(false);
                     state = true;
                 };
+                rtb1.Select(rtb1.SelectionStart, 0); // Mono loses the caret's place after a click below the text
                 rtb1.SelectionFont = tab.colorScheme.Font;
                 rtb1.SelectionColor = tab.colorScheme.ForeColor;
                 if (state)
@@ -659,7 +666,7 @@ namespace RalroZa
             int lstart = currentRichTextBox.GetFirstCharIndexFromLine(bstart);
             char[] noCrossIcon = Tasks.tasksicons.Where(icon => icon != '×').ToArray();
             int i = currentRichTextBox.Find(noCrossIcon, lstart, lstart + 1);
-            if (i >= 0)
+            if (i >= 0 && block[1] > 0) // a line that is no task gives the block 0, 0
             {
                 // Remove existing 'started' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | Started"))
@@ -716,7 +723,7 @@ namespace RalroZa
             int bend = currentRichTextBox.GetLineFromCharIndex(block[1]);
             int lstart = currentRichTextBox.GetFirstCharIndexFromLine(bstart);
             int i = currentRichTextBox.Find(Tasks.tasksicons, lstart, lstart + 1);
-            if (i >= 0 && !currentRichTextBox.Lines[bstart].Contains(" | Started"))
+            if (i >= 0 && block[1] > 0 && !currentRichTextBox.Lines[bstart].Contains(" | Started"))
             {
                 bool state = false;
                 // Remove existing 'canceled' potential attributes
@@ -786,7 +793,7 @@ namespace RalroZa
             int lstart = currentRichTextBox.GetFirstCharIndexFromLine(bstart);
             char[] noCrossIcon = Tasks.tasksicons.Where(icon => icon != '√').ToArray();
             int i = currentRichTextBox.Find(noCrossIcon, lstart, lstart + 1);
-            if (i >= 0)
+            if (i >= 0 && block[1] > 0) // a line that is no task gives the block 0, 0
             {
                 // Remove existing 'canceled' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | Canceled"))
@@ -995,14 +1002,15 @@ namespace RalroZa
 
                 // Cut the task out of the document and get the headline launched
                 currentRichTextBox.Select(block[0], block[1] - block[0] + 1);
-                currentRichTextBox.Cut();
+                string task = currentRichTextBox.SelectedText; // Mono's clipboard RTF garbles the task symbols
+                currentRichTextBox.SelectedText = "";
 
                 int[] destination = locateHeadline(headline, "=");
 
                 int lineDest = currentRichTextBox.GetFirstCharIndexFromLine(destination[0] + 1);
                 // Go the last char of the headline
                 currentRichTextBox.SelectionStart = lineDest + (currentRichTextBox.Lines[currentRichTextBox.GetLineFromCharIndex(lineDest)].Length) + 1;
-                currentRichTextBox.Paste();
+                currentRichTextBox.SelectedText = task;
 
                 // Is the next line empty, if not add a newline to make it seperate
                 int lineNumber2 = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.GetFirstCharIndexOfCurrentLine());

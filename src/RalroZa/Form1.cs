@@ -359,7 +359,7 @@ namespace RalroZa
 				{
 					Properties.Settings.Default.EULAAccepted = false;
 					Helpers.saveSettings();
-					this.Close();
+					Environment.Exit(0);
 				}
 			}
 		}

@@ -23,7 +23,7 @@ namespace RalroZa
                 int taskLineStartIndex = GetCurrentRichTextBox().GetFirstCharIndexFromLine(taskBlockStartLine);
                 int taskSign = GetCurrentRichTextBox().Find(Tasks.tasksicons, taskLineStartIndex, taskLineStartIndex + 1);
 
-                if (taskSign >= 0)
+                if (taskSign >= 0 && taskBlockSize[1] > 0) // a line that is no task gives the block 0, 0
                 {
                     if (taskBlockEndLine > taskBlockStartLine)
                     {
@@ -160,6 +160,7 @@ namespace RalroZa
                 replaceform = new ReplaceForm(ref activeRichTextBox, currentColorScheme);
                 replaceform.Show(this);
             }
+            replaceform.parentText = activeRichTextBox;
             if (activeRichTextBox.SelectedText.Length > 0)
             {
                 replaceform.searchInputTextbox.Text = activeRichTextBox.SelectedText;

@@ -247,7 +247,7 @@ namespace RalroZa
 
         private void nextButton_Click(object sender, EventArgs e)
         {
-            if (removedStartingSearchText)
+            if (searchInputTextbox.Text != initialsearchstring)
             {
                 find();
             }

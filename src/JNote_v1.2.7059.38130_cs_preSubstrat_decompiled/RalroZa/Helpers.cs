@@ -16,7 +16,10 @@ namespace RalroZa
         public static bool saveSettings()
         {
             bool saved = false;
-            Settings.Default.Recentfiles = Settings.Default.Recentfiles; // Mono only saves a collection changed in place when it is set again
+            foreach (System.Configuration.SettingsProperty property in Settings.Default.Properties)
+            {
+                Settings.Default[property.Name] = Settings.Default[property.Name]; // Mono writes settings left at their default (and collections changed in place) as empty
+            }
             for (int i = 0; i < 10; i++)
             {
                 try
@@ -224,8 +227,8 @@ namespace RalroZa
                 }
             }
 
-            text = Encoding.Default.GetString(buffer);
-            return Encoding.Default;
+            text = Encoding.GetEncoding("windows-1252").GetString(buffer); // Mono's Encoding.Default is UTF-8, not the ANSI code page
+            return Encoding.GetEncoding("windows-1252");
         }
 
         public static int GetCorrespondingParenthesesIndex(string line, int start = 0)

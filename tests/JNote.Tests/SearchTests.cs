@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalroZa.Tests
+{
+    public class SearchTests
+    {
+        static SearchForm OpenSearch(Form1 form, string term)
+        {
+            JNote.Click(form, "searchToolStripMenuItem2");
+            SearchForm search = Application.OpenForms.OfType<SearchForm>().Last();
+            search.searchInputTextbox.Text = term;
+            return search;
+        }
+
+        static void Press(Form dialog, string button)
+        {
+            JNote.Field<Button>(dialog, button).PerformClick();
+        }
+
+        static string Folder(params string[] nameAndText)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "hb search " + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            for (int i = 0; i < nameAndText.Length; i += 2)
+            {
+                File.WriteAllText(Path.Combine(folder, nameAndText[i]), nameAndText[i + 1]);
+            }
+            return folder;
+        }
+
+        [Fact]
+        public void FindNextWrapsAndFollowsTheCurrentTab()
+        {
+            Form1 form = JNote.NewForm();
+            JNote.Textbox(form).Text = "apple pear Apple";
+            SearchForm search = OpenSearch(form, "apple");
+            Press(search, "nextButton");
+            Assert.Equal(0, JNote.Textbox(form).SelectionStart);
+            Press(search, "nextButton");
+            Assert.Equal(11, JNote.Textbox(form).SelectionStart);
+            Press(search, "nextButton");
+            Assert.Equal(0, JNote.Textbox(form).SelectionStart);
+
+            form.CreateNewTab();
+            JNote.Textbox(form).Text = "no fruit here, one apple";
+            Press(search, "nextButton");
+            Assert.Equal(19, JNote.Textbox(form).SelectionStart);
+            Assert.Equal("apple", JNote.Textbox(form).SelectedText);
+
+            string message = null;
+            search.searchInputTextbox.Text = "cherry";
+            JNote.OnNextDialog(d => { message = d.Text; d.Close(); });
+            Press(search, "nextButton");
+            Assert.Equal("Nothing found", message);
+            search.Dispose();
+        }
+
+        [Fact]
+        public void SearchInFilesOpensAnUnchangedTabOfFileLinks()
+        {
+            string folder = Folder("notes.txt", "one\nbuy apples\n", "app.log", "Apple pie\n", "data.csv", "apple\n");
+            Form1 form = JNote.NewForm();
+            ((FileFrame)JNote.Call(form, "GetCurrentFile")).filename = Path.Combine(folder, "notes.txt");
+            SearchForm search = OpenSearch(form, "apple");
+            Press(search, "searchFilesButton");
+
+            string link = "file://" + folder.Replace(" ", "%20") + "/";
+            Assert.Equal(new[] { link + "app.log Apple pie", link + "notes.txt buy apples" }, JNote.Textbox(form).Lines);
+            Assert.False(((FileFrame)JNote.Call(form, "GetCurrentFile")).contentChanged);
+            search.Dispose();
+        }
+
+        [Fact]
+        public void SearchInFilesAsksForAFolderAndReportsATermThatIsNotThere()
+        {
+            Form1 form = JNote.NewForm();
+            SearchForm search = OpenSearch(form, "apple");
+            string message = null;
+            Action<Form> answer = d => { message = d.Text; d.Close(); };
+            JNote.OnNextDialog(answer);
+            Press(search, "searchFilesButton");
+            Assert.Equal("Search in files", message);
+
+            ((FileFrame)JNote.Call(form, "GetCurrentFile")).filename = Path.Combine(Folder("notes.txt", "pears\n"), "notes.txt");
+            JNote.OnNextDialog(answer);
+            Press(search, "searchFilesButton");
+            Assert.Equal("Nothing found", message);
+            Assert.Equal(1, JNote.Field<TabControl>(form, "tabControl").TabCount);
+            search.Dispose();
+        }
+
+        [Fact]
+        public void SearchcrawlerHonoursCaseAndWholeWords()
+        {
+            string folder = Folder("a.txt", "Apple\napples\napple\n");
+            Assert.Equal(3, Searchcrawler.Search(folder, "apple", false, false).Count);
+            Assert.Equal(2, Searchcrawler.Search(folder, "apple", true, false).Count);
+            Assert.Equal(2, Searchcrawler.Search(folder, "apple", false, true).Count);
+            Assert.Single(Searchcrawler.Search(folder, "apple", true, true));
+        }
+
+        [Theory]
+        [InlineData("3", 2)]
+        [InlineData("x", 0)]
+        public void GoToLineMovesTheCaretToTheLineTyped(string typed, int line)
+        {
+            Form1 form = JNote.NewForm();
+            JNote.Textbox(form).Text = "one\ntwo\nthree\nfour";
+            JNote.Textbox(form).SelectionStart = 0;
+            JNote.OnNextDialog(d => { JNote.Field<TextBox>(d, "lineTextBox").Text = typed; Press(d, "okButton"); });
+            JNote.Click(form, "goToLineToolStripMenuItem1");
+            Assert.Equal(JNote.Textbox(form).GetFirstCharIndexFromLine(line), JNote.Textbox(form).SelectionStart);
+        }
+    }
+}
