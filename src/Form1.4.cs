@@ -569,7 +569,7 @@ namespace RalroZa
 				return;
 			}
 
-			Process.Start(OnlineSearchProviders.providers[Settings.Default.OnlineSearchProvider] + Uri.EscapeDataString(rtb.SelectedText));
+			Helpers.StartShell(OnlineSearchProviders.providers[Settings.Default.OnlineSearchProvider] + Uri.EscapeDataString(rtb.SelectedText));
 		}
 
 		private void showShortcutsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -676,7 +676,7 @@ namespace RalroZa
 
 		private void feedbackToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("https://notes-vendor.example/feedback/");
+			Helpers.StartShell("https://notes-vendor.example/feedback/");
 		}
 
 		private void taskOnHoldToolStripMenuItem_Click(object sender, EventArgs e)
@@ -764,7 +764,7 @@ namespace RalroZa
 		{
 			string dir = Path.GetDirectoryName(((ToolStripLabel)sender).Text);
 
-			if (Directory.Exists(dir)) Process.Start(dir);
+			if (Directory.Exists(dir)) Helpers.StartShell(dir);
 		}
 
 		private void updateCheckToolStripStatusLabel_Click(object sender, EventArgs e)

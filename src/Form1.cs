@@ -164,6 +164,7 @@ namespace RalroZa
 
                         // Update the richtextbox control of the current tab
                         rtb.Lines = fileframe.initialLines;
+                        fileframe.initialLines = rtb.Lines; // Mono's Lines setter drops a last empty line
 
                         maintainRecentFiles(filename);
 
@@ -644,7 +645,7 @@ namespace RalroZa
 
                 if ((ModifierKeys & Keys.Shift) != 0) // Shift => open a new window
                 {
-                    Process p = Process.Start(System.Reflection.Assembly.GetAssembly(typeof(Form1)).CodeBase, path); // open link in new instance
+                    Process p = Process.Start(System.Reflection.Assembly.GetAssembly(typeof(Form1)).Location, path); // open link in new instance (Mono runs no file:// CodeBase)
                     while (!SystemCalls.SetForegroundWindow(p.MainWindowHandle)) ;
                 }
                 else
@@ -739,7 +740,7 @@ namespace RalroZa
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(hyperlink);
+                    Helpers.StartShell(hyperlink);
                 }
                 catch (FileNotFoundException)
                 {

@@ -115,6 +115,7 @@ namespace RalroZa
                     }
                 }
                 e.Handled = true;
+                e.SuppressKeyPress = true;
             }
             // Going into  'Tasks additions' mode
             else if (returnkey && Tasks.isTask(currentRichTextBox, currentRichTextBox.SelectionStart))

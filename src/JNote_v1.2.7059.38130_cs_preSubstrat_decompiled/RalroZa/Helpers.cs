@@ -60,6 +60,21 @@ namespace RalroZa
             }
         }
 
+        /// <summary>
+        /// Opens an address or a folder with the desktop's handler. Mono 6.8 finds xdg-open for it but never runs it, so it is asked here.
+        /// </summary>
+        public static Process StartShell(string target)
+        {
+            try
+            {
+                return Process.Start(target);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                return Process.Start("xdg-open", "\"" + target + "\"");
+            }
+        }
+
         public static bool FilePathHasInvalidChars(string path)
         {
             return !string.IsNullOrEmpty(path) && path.IndexOfAny(Path.GetInvalidPathChars()) >= 0;
