@@ -25,6 +25,50 @@ namespace RalroZa.Tests
         }
 
         [Fact]
+        public void StartWithAFileAfterTheFirstStartQuestionsAndKeepTheWindowSize()
+        {
+            Settings.Default.Reset();
+            string file = Path.Combine(Path.GetTempPath(), "start " + Guid.NewGuid() + ".txt");
+            File.WriteAllText(file, "Started\n=======\n");
+            string openedFile = null;
+            string[] lines = null;
+            // The first start: the licence agreement, the licence question (the trial) and the wizard, each through its own button
+            JNote.OnNextDialog(eula => { JNote.Field<Button>(eula, "acceptButton").PerformClick();
+                JNote.OnNextDialog(licence => { JNote.Field<Button>(licence, "trialButton").PerformClick();
+                    JNote.OnNextDialog(wizard => { JNote.Field<Button>(wizard, "okButton").PerformClick();
+                        Timer close = new Timer() { Interval = 500 };
+                        close.Tick += (s, e) =>
+                        {
+                            close.Stop();
+                            Form1 shown = Application.OpenForms.OfType<Form1>().Single();
+                            openedFile = shown.GetCurrentFile().filename;
+                            lines = JNote.Textbox(shown).Lines;
+                            // the follow-up checker stays quiet once the window is gone
+                            typeof(Form1).GetField("backgroundProcessesOn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(shown, false);
+                            shown.Size = new System.Drawing.Size(700, 500);
+                            shown.Close();
+                        };
+                        close.Start();
+                    });
+                });
+            });
+            typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new[] { file } });
+            try
+            {
+                Assert.Equal(file, openedFile);
+                Assert.Equal(new[] { "Started", "=======" }, lines);
+                Assert.Equal("Trial", Settings.Default.License);
+                Settings.Default.Reload();
+                Assert.Equal(new System.Drawing.Size(700, 500), Settings.Default.MainWindowSize);
+            }
+            finally
+            {
+                Settings.Default.Reset();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TabsOpenCloseReopenAndCleanUp()
         {
             Settings.Default.Recentfiles.Insert(0, "/tmp/my notes.txt");
