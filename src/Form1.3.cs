@@ -612,7 +612,7 @@ namespace RalroZa
 
             if (WorkBox.TextLength > 0)
             {
-                rtb.SelectAll();
+                rtb.Select(0, rtb.TextLength); // Mono's SelectAll leaves the caret where it was, and SelectedRtf inserts there
                 string markedUpRtf = Helpers.MonoSafeRtf(WorkBox.Rtf, WorkBox.Text);
                 rtb.SelectedRtf = markedUpRtf.Remove(markedUpRtf.Length - 6, 6);
                 rtb.DeselectAll();

@@ -312,7 +312,7 @@ namespace RalroZa
             //if there has been formatting
             if (rtb.TextLength > 0) // Mono reads an empty box's RTF back as one line break
             {
-                rtb.SelectAll();
+                rtb.Select(0, rtb.TextLength); // Mono's SelectAll leaves the caret where it was, and SelectedRtf inserts there
                 string sanitizedRtf = Helpers.MonoSafeRtf(sanitizedRtb.Rtf, sanitizedRtb.Text);
                 rtb.SelectedRtf = sanitizedRtf.Remove(sanitizedRtf.Length - 6, 6); // remove the last \par! Otherwise textbox.Text.Lines doesn't work!
                 GetCurrentRichTextBox().DeselectAll();

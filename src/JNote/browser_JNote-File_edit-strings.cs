@@ -487,7 +487,6 @@ namespace RalroZa
                     backgroundProcessingHandler(false);
                     state = true;
                 };
-                rtb1.Select(rtb1.SelectionStart, 0); // Mono loses the caret's place after a click below the text
                 rtb1.SelectionFont = tab.colorScheme.Font;
                 rtb1.SelectionColor = tab.colorScheme.ForeColor;
                 if (state)
