@@ -38,6 +38,10 @@ namespace RalroZa.Tests
         /// <summary>A Form1 with one new document tab, as JNote opens it.</summary>
         public static Form1 NewForm()
         {
+            // Mono's finalizer thread frees the windows and fonts of earlier tests through libgdiplus and X11,
+            // which are not thread-safe: let it finish while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Form1 form = new Form1();
             form.CreateNewTab();
             return form;

@@ -139,7 +139,9 @@ namespace RalroZa.Tests
                 Form1 form = JNote.NewForm();
                 ToolStripStatusLabel status = JNote.Field<ToolStripStatusLabel>(form, "updateCheckToolStripStatusLabel");
                 JNote.Field<BackgroundWorker>(form, "updateChecker").RunWorkerAsync();
-                Until(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.");
+                // The checker lays the label out on its own thread: wait without drawing on this one meanwhile
+                Assert.True(SpinWait.SpinUntil(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.", 10000));
+                Thread.Sleep(500);
             });
         }
 
