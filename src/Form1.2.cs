@@ -571,6 +571,12 @@ namespace RalroZa
             // Run wizard if it has not been already executed.
             FirstTimeRunWizard();
 
+            // A changelog file given on the command line asks for a comment first, and JNote only opens when the user wants the file
+            if (GetCurrentFile().filename != null && GetCurrentFile().filename.ToLower().EndsWith(Changelogging.desiredFileExtention) && startupHandleChangelogfile(GetCurrentFile().filename) != "continue")
+            {
+                Environment.Exit(0);
+            }
+
             if (GetCurrentFile().filename == null && Settings.Default.DisplayWelcomeTextAtStartup)
             {
                 // Starting with an empty frame, where we should display the welcome help stuff like a manual page.
@@ -688,7 +694,10 @@ namespace RalroZa
             if ((Settings.Default.License != "Purchased") && (Settings.Default.License != "Trial"))
             {
                 LicenseQuestion licenseBox = new LicenseQuestion();
-                licenseBox.ShowDialog();
+                if (licenseBox.ShowDialog() == DialogResult.Cancel) // closed without a key or a trial
+                {
+                    this.Text = "JNote (Unlicenced)";
+                }
             }
 
         }

@@ -30,13 +30,7 @@ namespace RalroZa
             {
                 string filename = Path.GetFullPath(args[0]);
                 form.CreateNewTab();
-                form.openFile(filename);
-
-                // A changelog file asks for a comment first, and JNote only opens when the user wants the file
-                if (filename.ToLower().EndsWith(Changelogging.desiredFileExtention) && form.startupHandleChangelogfile(filename) != "continue")
-                {
-                    return;
-                }
+                form.openFile(filename); // a changelog file asks for a comment in Form1_Load, after the EULA, the licence and the wizard
             }
 
             Application.Run(form);

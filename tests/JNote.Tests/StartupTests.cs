@@ -111,6 +111,46 @@ namespace RalroZa.Tests
         }
 
         [Fact]
+        public void StartWithAChangelogAsksAfterTheFirstStartQuestionsAndStaysUnlicenced()
+        {
+            Settings.Default.Reset();
+            string log = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".changelog");
+            System.IO.File.WriteAllText(log, "Changelog\n");
+            string title = null;
+            Control focused = null;
+            List<string> seen = Answer(f => Press(f, "acceptButton"), f =>
+            {
+                focused = f.ActiveControl;
+                Press(f, "closeButton");
+            }, f => Press(f, "okButton"), f =>
+            {
+                Timer close = new Timer() { Interval = 500 };
+                close.Tick += (s, e) =>
+                {
+                    close.Stop();
+                    Form1 shown = Application.OpenForms.OfType<Form1>().Single();
+                    title = shown.Text;
+                    typeof(Form1).GetField("backgroundProcessesOn", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(shown, false);
+                    shown.Close();
+                };
+                close.Start();
+                Press(f, "openButton");
+            });
+            try
+            {
+                typeof(Form1).Assembly.EntryPoint.Invoke(null, new object[] { new[] { log } });
+                Assert.Equal(new[] { "JNote - License Agreement", "JNote - Licence", "JNote - Setup", "JNote changelog" }, seen);
+                Assert.Equal("keyTextBox", focused.Name);
+                Assert.EndsWith("JNote (Unlicenced)", title);
+            }
+            finally
+            {
+                Settings.Default.Reset();
+                System.IO.File.Delete(log);
+            }
+        }
+
+        [Fact]
         public void WizardSavesTheFirstChoices()
         {
             Settings.Default.Reset();
