@@ -86,7 +86,7 @@ namespace RalroZa
             int e = 0;
             do
             {
-                e = parentText.Find(searchInputTextbox.Text, e, getSearchOptions());
+                e = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, e, getSearchOptions()); // Mono's Find("") throws, .NET's finds nothing
                 if (e > -1)
                 {
                     //Select the word that we have found
@@ -105,7 +105,7 @@ namespace RalroZa
             {
                 try
                 {
-                    parentText.SelectionStart = findIndex;
+                    parentText.Select(findIndex, searchInputTextbox.Text.Length); // Mono's Find selects nothing
                     parentText.ScrollToCaret();
                     searchHitCounter++;
                     findIndex += 1;
@@ -133,7 +133,7 @@ namespace RalroZa
                 findIndex = 0;
                 searchOverTheEdge = true;
             }
-            findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+            findIndex = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions()); // Mono's Find("") throws, .NET's finds nothing
             if (findIndex > -1)
             {
                 highlightAction();
@@ -148,7 +148,7 @@ namespace RalroZa
                 {
                     findIndex = 0;
                     searchOverTheEdge = true;
-                    findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+                    findIndex = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
                     if (findIndex < 0 && searchOverTheEdge == true)
                     {
                         MessageBox.Show("The document does not contain " + searchInputTextbox.Text +
@@ -255,7 +255,7 @@ namespace RalroZa
 
         private void replaceButton_Click(object sender, EventArgs e)
         {
-            if (parentText.SelectionLength > 0 && parentText.SelectedText == searchInputTextbox.Text)
+            if (parentText.SelectionLength > 0 && string.Compare(parentText.SelectedText, searchInputTextbox.Text, !caseSenstitiveCheckbox.Checked) == 0)
             {
                 parentText.SelectedText = removedStartingReplaceText ? replaceInputTextBox.Text : "";
                 nextButton.PerformClick();
@@ -271,7 +271,7 @@ namespace RalroZa
             int findIndex = 0;
             do
             {
-                findIndex = parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions());
+                findIndex = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, findIndex, getSearchOptions()); // Mono's Find("") throws, .NET's finds nothing
                 if (findIndex > -1)
                 {
                     parentText.Select(findIndex, searchInputTextbox.Text.Length);

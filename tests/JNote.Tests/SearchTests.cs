@@ -60,6 +60,36 @@ namespace RalroZa.Tests
         }
 
         [Fact]
+        public void ReplaceReplacesTheMatchFoundInAnyCaseAndNothingFindsNothing()
+        {
+            Form1 form = JNote.NewForm();
+            JNote.Textbox(form).Text = "apple pear Apple";
+            JNote.Click(form, "replaceToolStripMenuItem");
+            ReplaceForm replace = Application.OpenForms.OfType<ReplaceForm>().Last();
+            replace.searchInputTextbox.Text = "apple";
+            JNote.Call(replace, "replaceInputTextBox_KeyDown", replace.replaceInputTextBox, new KeyEventArgs(Keys.X));
+            replace.replaceInputTextBox.Text = "X";
+            Press(replace, "nextButton");
+            Assert.Equal("apple", JNote.Textbox(form).SelectedText);
+            Press(replace, "replaceButton");
+            string message = null;
+            JNote.OnNextDialog(d => { message = d.Text; d.Close(); });
+            Press(replace, "replaceButton");
+            Assert.Equal("X pear X", JNote.Textbox(form).Text);
+            Assert.Equal("Nothing to replace", message);
+
+            message = null;
+            replace.searchInputTextbox.Text = "";
+            JNote.OnNextDialog(d => { message = d.Text; d.Close(); });
+            Press(replace, "nextButton");
+            Assert.Equal("Nothing to replace", message);
+            Press(replace, "hightlightButton");
+            Press(replace, "replaceAllButton");
+            Assert.Equal("X pear X", JNote.Textbox(form).Text);
+            replace.Dispose();
+        }
+
+        [Fact]
         public void SearchInFilesOpensAnUnchangedTabOfFileLinks()
         {
             string folder = Folder("notes.txt", "one\nbuy apples\n", "app.log", "Apple pie\n", "data.csv", "apple\n");
