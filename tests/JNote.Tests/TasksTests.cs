@@ -42,6 +42,7 @@ namespace RalroZa.Tests
             JNote.Click(form, "spawnLineToTaskToolStripMenuItem");
             Assert.StartsWith("Call the supplier | A task has been spawned\n", rtb.Text);
             Assert.Matches("Tasklist\n========\n☐ Call the supplier\n  .* Task created\\.", rtb.Text);
+            Assert.Equal(0, rtb.SelectionLength); // the next key typed must not overwrite the line
             JNote.Click(form, "spawnLineToTaskToolStripMenuItem"); // caret is back on a spawned line, not a task: works again
             rtb = Doc(form, "", 0);
             JNote.Click(form, "newTaskToolStripMenuItem");
