@@ -34,7 +34,7 @@ namespace RalroZa
 
         private void AddMenuShortcuts(ToolStripItemCollection items, string path)
         {
-            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>().Where(i => i.Available))
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>().Where(i => i.Available || path == "")) // the Tasks and Table menus show only in a task or a table
             {
                 // Menu items that show an image or a Webdings glyph tell what they do in their tooltip
                 string name = path + (item.Font.Name == "Webdings" || string.IsNullOrEmpty(item.Text) ? (item.ToolTipText ?? "").Split('.')[0] : item.Text.Replace("&", ""));

@@ -112,6 +112,7 @@ namespace RalroZa.Tests
         public void ShortcutsListTheMenusKeysAndTheEditorsOwn()
         {
             Form1 form = JNote.NewForm();
+            JNote.Textbox(form).Text = "A note, no task"; // the Tasks menu shows only in a task
             JNote.Click(form, "showShortcutsToolStripMenuItem");
             Shortcuts list = Open<Shortcuts>();
             // It reads the menus of the shown JNote window, which a test cannot show (Load asks for the licence)
@@ -120,6 +121,7 @@ namespace RalroZa.Tests
             list.Close();
             Assert.Contains("Ctrl+Alt+T=Insert > Table...", rows);
             Assert.Contains("F2=History of the tab", rows);
+            Assert.Contains("Alt+Shift+N=Tasks > Spawn task", rows);
             Assert.DoesNotContain(rows, r => r.Contains("Add start date"));
         }
 
