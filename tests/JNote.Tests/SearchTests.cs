@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using RalroZa.Properties;
 using Xunit;
 
 namespace RalroZa.Tests
@@ -87,6 +90,30 @@ namespace RalroZa.Tests
             Press(replace, "replaceAllButton");
             Assert.Equal("X pear X", JNote.Textbox(form).Text);
             replace.Dispose();
+        }
+
+        [Fact]
+        public void SearchOnlineHandsTheSelectionToTheProvidersAddress()
+        {
+            // a stand-in for the desktop's handler of addresses writes down the address it gets
+            string folder = Folder("xdg-open", "#!/bin/sh\nprintf %s \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.address\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(folder, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string provider = Settings.Default.OnlineSearchProvider;
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            Settings.Default.OnlineSearchProvider = "DuckDuckGo";
+            Form1 form = JNote.NewForm();
+            JNote.Textbox(form).Text = "apple pie";
+            JNote.Textbox(form).Select(0, 9);
+            JNote.Click(form, "searchWithBingToolStripMenuItem");
+            string address = Path.Combine(folder, "xdg-open.address");
+            for (int i = 0; i < 100 && !File.Exists(address); i++)
+            {
+                Thread.Sleep(50);
+            }
+            Environment.SetEnvironmentVariable("PATH", path);
+            Settings.Default.OnlineSearchProvider = provider;
+            Assert.Equal("https://duckduckgo.com/?q=apple%20pie", File.ReadAllText(address));
         }
 
         [Fact]
