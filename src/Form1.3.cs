@@ -39,6 +39,7 @@ namespace RalroZa
                             string encodingtext = "";
                             Helpers.DetectTextEncoding(e.FullPath, out encodingtext, 0);
                             GetCurrentRichTextBoxFromTab(tabpage).Text = encodingtext;
+                            GetCurrentRichTextBoxFromTab(tabpage).Lines = GetCurrentRichTextBoxFromTab(tabpage).Lines; // Mono's Lines setter drops a last empty line
                             if (selectionstart <= GetCurrentRichTextBoxFromTab(tabpage).TextLength)
                             {
                                 GetCurrentRichTextBoxFromTab(tabpage).SelectionStart = selectionstart;

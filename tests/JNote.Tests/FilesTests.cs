@@ -150,6 +150,11 @@ namespace RalroZa.Tests
             Assert.True(((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).coopmode);
             JNote.Textbox(form).AppendText("\r\ntwo");
             Assert.Equal(new[] { "one", "two" }, File.ReadAllLines(path));
+            File.WriteAllText(path, "one\r\ntwo\r\nthree\r\n");
+            JNote.Call(form, "cooperativeChangeDetected", ((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).cooperativeFileSystemWatcher, new FileSystemEventArgs(WatcherChangeTypes.Changed, Path.GetDirectoryName(path), "sync.txt"));
+            JNote.Textbox(form).Select(0, 0);
+            JNote.Textbox(form).SelectedText = "1 ";
+            Assert.Equal(new[] { "1 one", "two", "three" }, File.ReadAllLines(path));
             JNote.Click(form, "cooperativeToolStripMenuItem");
             Assert.False(((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).coopmode);
             Assert.Contains("Exited cooperative editing with changes.", File.ReadAllText(path + ".changelog"));
