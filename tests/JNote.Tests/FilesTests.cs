@@ -194,6 +194,13 @@ namespace RalroZa.Tests
             Assert.True(closing.Cancel);
             Assert.Contains("exit.txt", listed);
 
+            Settings.Default.ShowDiffFormWhenSaving = true;
+            closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            JNote.OnNextDialog(d => { JNote.OnNextDialog(diff => Press(diff, "Abort")); Press(d, "Save all"); });
+            JNote.Call(form, "Form1_FormClosing", form, closing);
+            Assert.True(closing.Cancel);
+            Assert.Equal(new[] { "one", "two" }, JNote.Textbox(form).Lines);
+
             Settings.Default.ShowDiffFormWhenSaving = false;
             closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
             JNote.OnNextDialog(d => Press(d, "Save all"));
