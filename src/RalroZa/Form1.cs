@@ -254,8 +254,9 @@ namespace RalroZa
 			{
 				Type cacheExpiresType = Type.GetType("System.Runtime.Caching.CacheExpires, System.Runtime.Caching, " +
 				"Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", true, true);
-				FieldInfo tsPerBucketFieldInfo = cacheExpiresType.GetField("_tsPerBucket", BindingFlags.Static | BindingFlags.NonPublic);
-				tsPerBucketFieldInfo?.SetValue(null, TimeSpan.FromSeconds(1)); // Mono's CacheExpires has no such field
+				FieldInfo tsPerBucketFieldInfo = cacheExpiresType.GetField("_tsPerBucket", BindingFlags.Static | BindingFlags.NonPublic)
+					?? cacheExpiresType.GetField("EXPIRATIONS_INTERVAL"); // Mono's CacheExpires sweeps every EXPIRATIONS_INTERVAL (20 s)
+				tsPerBucketFieldInfo.SetValue(null, TimeSpan.FromSeconds(1));
 				typeof(MemoryCache).GetField("s_defaultCache", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
 				this.fileChangeOutsideMemCache = new MemoryCache("MemCache");
 			}

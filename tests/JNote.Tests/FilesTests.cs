@@ -132,6 +132,19 @@ namespace RalroZa.Tests
             VerySimpleDiffForm diff = Application.OpenForms.OfType<VerySimpleDiffForm>().Single();
             Assert.Contains("Line 3 : mine", diff.textBox1.Text);
             diff.Close();
+
+            JNote.Call(form, "CreateHandle"); // the window of a running JNote, which the sweep invokes on
+            JNote.Textbox(form).AppendText("\r\nmine again");
+            string said = null;
+            JNote.OnNextDialog(d => { said = d.Text; Press(d, "Keep what is in JNote"); });
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            form.fileChangedOutsideHandler(Current(form).fileSystemWatcher, args);
+            while (said == null && waited.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.Equal("File change detected", said);
         }
 
         [Fact]
