@@ -132,6 +132,19 @@ namespace RalroZa.Tests
             VerySimpleDiffForm diff = Application.OpenForms.OfType<VerySimpleDiffForm>().Single();
             Assert.Contains("Line 3 : mine", diff.textBox1.Text);
             diff.Close();
+
+            JNote.Call(form, "CreateHandle"); // the window of a running JNote, which the sweep invokes on
+            JNote.Textbox(form).AppendText("\r\nmine again");
+            string said = null;
+            JNote.OnNextDialog(d => { said = d.Text; Press(d, "Keep what is in JNote"); });
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            form.fileChangedOutsideHandler(Current(form).fileSystemWatcher, args);
+            while (said == null && waited.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.Equal("File change detected", said);
         }
 
         [Fact]
@@ -150,6 +163,11 @@ namespace RalroZa.Tests
             Assert.True(((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).coopmode);
             JNote.Textbox(form).AppendText("\r\ntwo");
             Assert.Equal(new[] { "one", "two" }, File.ReadAllLines(path));
+            File.WriteAllText(path, "one\r\ntwo\r\nthree\r\n");
+            JNote.Call(form, "cooperativeChangeDetected", ((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).cooperativeFileSystemWatcher, new FileSystemEventArgs(WatcherChangeTypes.Changed, Path.GetDirectoryName(path), "sync.txt"));
+            JNote.Textbox(form).Select(0, 0);
+            JNote.Textbox(form).SelectedText = "1 ";
+            Assert.Equal(new[] { "1 one", "two", "three" }, File.ReadAllLines(path));
             JNote.Click(form, "cooperativeToolStripMenuItem");
             Assert.False(((JNoteTabPage)JNote.Call(form, "GetCurrentTab")).coopmode);
             Assert.Contains("Exited cooperative editing with changes.", File.ReadAllText(path + ".changelog"));
@@ -188,6 +206,13 @@ namespace RalroZa.Tests
             JNote.Call(form, "Form1_FormClosing", form, closing);
             Assert.True(closing.Cancel);
             Assert.Contains("exit.txt", listed);
+
+            Settings.Default.ShowDiffFormWhenSaving = true;
+            closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            JNote.OnNextDialog(d => { JNote.OnNextDialog(diff => Press(diff, "Abort")); Press(d, "Save all"); });
+            JNote.Call(form, "Form1_FormClosing", form, closing);
+            Assert.True(closing.Cancel);
+            Assert.Equal(new[] { "one", "two" }, JNote.Textbox(form).Lines);
 
             Settings.Default.ShowDiffFormWhenSaving = false;
             closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
