@@ -229,6 +229,11 @@ namespace RalroZa
 		private void RemoveTab(JNoteTabPage tab)
 		{
 			this.closedTabs.Push(tab);
+			if (tab == this.tabControl.SelectedTab)
+			{
+				// Mono's TabControl shows no tab in place of the selected one it removes, and fails when that was the last with the focus in it: select the first other tab before, as .NET does after
+				this.tabControl.SelectedTab = this.tabControl.TabPages.Cast<TabPage>().FirstOrDefault(page => page != tab);
+			}
 			this.tabControl.TabPages.Remove(tab);
 		}
 
