@@ -193,7 +193,7 @@ namespace RalroZa
         {
             int expirationMinutes = Properties.Settings.Default.TabCleanupExpirationMinutes;
             int numberOfClosedTabs = 0;
-            foreach (JNoteTabPage item in tabControl.TabPages)
+            foreach (JNoteTabPage item in tabControl.TabPages.Cast<JNoteTabPage>().ToList()) // Mono's TabControl enumerates the live collection
             {
                 if ((DateTime.Now - item.lastActiveTimestamp) > TimeSpan.FromMinutes(expirationMinutes) && !item.currentFile.contentChanged)
                 {

@@ -90,10 +90,11 @@ namespace RalroZa.Tests
             // Only tabs untouched for longer than TabCleanupExpirationMinutes go
             TabControl tabs = JNote.Field<TabControl>(form, "tabControl");
             ((JNoteTabPage)tabs.TabPages[0]).lastActiveTimestamp = DateTime.Now.AddHours(-2);
+            ((JNoteTabPage)tabs.TabPages[1]).lastActiveTimestamp = DateTime.Now.AddHours(-2);
             string message = null;
             JNote.OnNextDialog(dialog => { message = dialog.Controls.OfType<Label>().FirstOrDefault()?.Text; dialog.Close(); });
             JNote.Click(form, "cleanUpOldTabsToolStripMenuItem");
-            Assert.Equal(2, TabCount(form));
+            Assert.Equal(1, TabCount(form));
         }
 
         [Fact]
