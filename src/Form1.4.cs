@@ -335,12 +335,15 @@ namespace RalroZa
 
 		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{DEL}");
+			// Mono's SendKeys sends no Delete key: delete what Ctrl+Del deletes, the selection, else the rest of the word and the space or line break after it
+			RichTextBox rtb = GetCurrentRichTextBox();
+			if (rtb.SelectedText.Length == 0) { rtb.Select(rtb.SelectionStart, System.Text.RegularExpressions.Regex.Match(rtb.Text.Substring(rtb.SelectionStart), @"^\S*\s?").Length); }
+			rtb.SelectedText = "";
 		}
 
 		private void deleteLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("+{DEL}");
+			richTextBox_KeyDown(GetCurrentRichTextBox(), new KeyEventArgs(Keys.Shift | Keys.Delete)); // Mono's SendKeys types "+{DEL}" as ">"
 		}
 
 		private void sortLinesAscendingToolStripMenuItem_Click(object sender, EventArgs e)

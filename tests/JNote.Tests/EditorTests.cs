@@ -114,9 +114,12 @@ namespace RalroZa.Tests
             JNote.Click(form, "cutToolStripMenuItem");
             Assert.Equal("line", rtb.Lines[0]);
 
+            rtb.Select(5, 0);
+            JNote.Click(form, "deleteToolStripMenuItem");
+            Assert.Equal(new[] { "line", "linefirst" }, rtb.Lines);
             rtb.Select(1, 0);
-            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Shift | Keys.Delete));
-            Assert.Equal(new[] { "second linefirst" }, rtb.Lines);
+            JNote.Click(form, "deleteLineToolStripMenuItem");
+            Assert.Equal(new[] { "linefirst" }, rtb.Lines);
         }
 
         [Fact]
