@@ -37,7 +37,7 @@ namespace RalroZa
 
             if (ctrl_v || shift_insert)
             {
-                IDataObject data = Clipboard.GetDataObject();
+                IDataObject data = Clipboard.GetDataObject() ?? new DataObject(); // Mono returns null when nothing was copied
 
                 // Typical content is Excel copied from notepad
                 if (data.GetDataPresent("XML Spreadsheet"))

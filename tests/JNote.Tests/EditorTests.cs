@@ -103,6 +103,12 @@ namespace RalroZa.Tests
             Form1 form = FormWith("first line\nsecond line");
             RichTextBox rtb = JNote.Textbox(form);
 
+            // Nothing to paste: JNote says so
+            Clipboard.Clear();
+            JNote.OnNextDialog(dialog => dialog.Close());
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal("first line", rtb.Lines[0]);
+
             rtb.Select(0, 5);
             JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.C));
             Assert.Equal("first", Clipboard.GetText());
