@@ -229,6 +229,11 @@ namespace RalroZa
 		private void RemoveTab(JNoteTabPage tab)
 		{
 			this.closedTabs.Push(tab);
+			if (tab == this.tabControl.SelectedTab)
+			{
+				// Mono's TabControl shows no tab in place of the selected one it removes, and fails when that was the last with the focus in it: select the first other tab before, as .NET does after
+				this.tabControl.SelectedTab = this.tabControl.TabPages.Cast<TabPage>().FirstOrDefault(page => page != tab);
+			}
 			this.tabControl.TabPages.Remove(tab);
 		}
 
@@ -330,12 +335,15 @@ namespace RalroZa
 
 		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("^{DEL}");
+			// Mono's SendKeys sends no Delete key: delete what Ctrl+Del deletes, the selection, else the rest of the word and the space or line break after it
+			RichTextBox rtb = GetCurrentRichTextBox();
+			if (rtb.SelectedText.Length == 0) { rtb.Select(rtb.SelectionStart, System.Text.RegularExpressions.Regex.Match(rtb.Text.Substring(rtb.SelectionStart), @"^\S*\s?").Length); }
+			rtb.SelectedText = "";
 		}
 
 		private void deleteLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Windows.Forms.SendKeys.Send("+{DEL}");
+			richTextBox_KeyDown(GetCurrentRichTextBox(), new KeyEventArgs(Keys.Shift | Keys.Delete)); // Mono's SendKeys types "+{DEL}" as ">"
 		}
 
 		private void sortLinesAscendingToolStripMenuItem_Click(object sender, EventArgs e)

@@ -90,10 +90,11 @@ namespace RalroZa.Tests
             // Only tabs untouched for longer than TabCleanupExpirationMinutes go
             TabControl tabs = JNote.Field<TabControl>(form, "tabControl");
             ((JNoteTabPage)tabs.TabPages[0]).lastActiveTimestamp = DateTime.Now.AddHours(-2);
+            ((JNoteTabPage)tabs.TabPages[1]).lastActiveTimestamp = DateTime.Now.AddHours(-2);
             string message = null;
             JNote.OnNextDialog(dialog => { message = dialog.Controls.OfType<Label>().FirstOrDefault()?.Text; dialog.Close(); });
             JNote.Click(form, "cleanUpOldTabsToolStripMenuItem");
-            Assert.Equal(2, TabCount(form));
+            Assert.Equal(1, TabCount(form));
         }
 
         [Fact]
@@ -101,6 +102,12 @@ namespace RalroZa.Tests
         {
             Form1 form = FormWith("first line\nsecond line");
             RichTextBox rtb = JNote.Textbox(form);
+
+            // Nothing to paste: JNote says so
+            Clipboard.Clear();
+            JNote.OnNextDialog(dialog => dialog.Close());
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal("first line", rtb.Lines[0]);
 
             rtb.Select(0, 5);
             JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.C));
@@ -113,9 +120,12 @@ namespace RalroZa.Tests
             JNote.Click(form, "cutToolStripMenuItem");
             Assert.Equal("line", rtb.Lines[0]);
 
+            rtb.Select(5, 0);
+            JNote.Click(form, "deleteToolStripMenuItem");
+            Assert.Equal(new[] { "line", "linefirst" }, rtb.Lines);
             rtb.Select(1, 0);
-            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Shift | Keys.Delete));
-            Assert.Equal(new[] { "second linefirst" }, rtb.Lines);
+            JNote.Click(form, "deleteLineToolStripMenuItem");
+            Assert.Equal(new[] { "linefirst" }, rtb.Lines);
         }
 
         [Fact]
