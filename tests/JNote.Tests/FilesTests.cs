@@ -61,6 +61,9 @@ namespace RalroZa.Tests
             form.openFile("/tmp/gone-" + Guid.NewGuid() + ".txt");
             Assert.Equal("Sorry", said);
             Assert.EndsWith("latin.txt", Current(form).filename);
+
+            form.openFile(NewFile("euro.txt", "Preis: 5 €\n", new UTF8Encoding(false)));
+            Assert.Equal("Preis: 5 €", JNote.Textbox(form).Lines[0]);
         }
 
         [Fact]

@@ -121,14 +121,14 @@ namespace RalroZa
 
             int indexFindEncoding;
             bool utf8 = false;
-            for (indexFindEncoding = 0; indexFindEncoding < taster - 4; )
+            for (indexFindEncoding = 0; indexFindEncoding < taster; )
             {
                 if (buffer[indexFindEncoding] <= 0x7F)
                 {
                     indexFindEncoding++;
                     continue;
                 }
-                if (
+                if (indexFindEncoding + 1 < taster &&
                     buffer[indexFindEncoding] >= 0xC2 && buffer[indexFindEncoding] <= 0xDF &&
                     buffer[indexFindEncoding + 1] >= 0x80 && buffer[indexFindEncoding + 1] < 0xC0)
                 {
@@ -136,7 +136,7 @@ namespace RalroZa
                     utf8 = true;
                     continue;
                 }
-                if (buffer[indexFindEncoding] >= 0xE0 && buffer[indexFindEncoding] <= 0xF0 &&
+                if (indexFindEncoding + 2 < taster && buffer[indexFindEncoding] >= 0xE0 && buffer[indexFindEncoding] <= 0xF0 &&
                     buffer[indexFindEncoding + 1] >= 0x80 && buffer[indexFindEncoding + 1] < 0xC0 &&
                     buffer[indexFindEncoding + 2] >= 0x80 && buffer[indexFindEncoding + 2] < 0xC0)
                 {
@@ -144,7 +144,7 @@ namespace RalroZa
                     utf8 = true;
                     continue;
                 }
-                if (buffer[indexFindEncoding] >= 0xF0 && buffer[indexFindEncoding] <= 0xF4 &&
+                if (indexFindEncoding + 3 < taster && buffer[indexFindEncoding] >= 0xF0 && buffer[indexFindEncoding] <= 0xF4 &&
                     buffer[indexFindEncoding + 1] >= 0x80 && buffer[indexFindEncoding + 1] < 0xC0 &&
                     buffer[indexFindEncoding + 2] >= 0x80 && buffer[indexFindEncoding + 2] < 0xC0 &&
                     buffer[indexFindEncoding + 3] >= 0x80 && buffer[indexFindEncoding + 3] < 0xC0)
