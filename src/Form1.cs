@@ -657,7 +657,8 @@ namespace RalroZa
                         return;
                     }
 
-                    if (DealWithCurrentBeforeNavigating("forward"))
+                    DialogResult dialogResult = System.IO.File.Exists(path) ? DialogResult.None : MessageBox.Show("The file does not exist." + Environment.NewLine + "Would you like to create it?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question); // asked before the tab leaves its file
+                    if (dialogResult != DialogResult.No && DealWithCurrentBeforeNavigating("forward"))
                     {
                         try
                         {
@@ -690,7 +691,6 @@ namespace RalroZa
                             }
                             else
                             {
-                                DialogResult dialogResult = MessageBox.Show("The file does not exist." + Environment.NewLine + "Would you like to create it?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (dialogResult == DialogResult.Yes)
                                 {
                                     if (GetCurrentFile().filename != null) // If the current open file is not a new file

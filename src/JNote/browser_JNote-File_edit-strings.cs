@@ -111,7 +111,7 @@ namespace RalroZa
                     if (ftp || file || http || https || mailto)
                     {
                         LinkClickedEventArgs link = new LinkClickedEventArgs(weblink);
-                        richTextBox_LinkClicked(sender, link);
+                        BeginInvoke((MethodInvoker)(() => richTextBox_LinkClicked(sender, link))); // after the key: while a question shows, the textbox would take its line break
                     }
                 }
                 e.Handled = true;

@@ -172,6 +172,15 @@ namespace RalroZa.Tests
             JNote.Call(form, "forwardToolStripMenuItem_Click", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal(second, Current(form).filename);
 
+            bool showDiff = Settings.Default.ShowDiffFormWhenSaving;
+            Settings.Default.ShowDiffFormWhenSaving = false;
+            JNote.OnNextDialog(d => Press(d, "No"));
+            JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("file://" + Path.Combine(Path.GetDirectoryName(first), "missing.txt")));
+            JNote.Textbox(form).AppendText("\r\nkept");
+            JNote.Click(form, "quickSaveToolStripMenuItem");
+            Settings.Default.ShowDiffFormWhenSaving = showDiff;
+            Assert.Equal(new[] { "two", "kept" }, File.ReadAllLines(second));
+
             string third = Path.Combine(Path.GetDirectoryName(first), "third.txt");
             JNote.OnNextDialog(d => Press(d, "Yes"));
             JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("file://" + third));
