@@ -338,7 +338,7 @@ namespace RalroZa
                 GetCurrentTab().forwardFileframes = newforwardtabFileframeList;
                 GetCurrentTab().previousFileframes = newpptabFileframeList;
 
-                if (inBetweenFileframe.frameType == FileFrameType.File)
+                if (inBetweenFileframe.frameType == FileFrameType.Settings)
                 {
                     GetCurrentTab().currentFile = inBetweenFileframe;
                     richtextbox.Lines = GetCurrentFile().lines;

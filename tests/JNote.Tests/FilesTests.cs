@@ -178,8 +178,13 @@ namespace RalroZa.Tests
             JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("file://" + Path.Combine(Path.GetDirectoryName(first), "missing.txt")));
             JNote.Textbox(form).AppendText("\r\nkept");
             JNote.Click(form, "quickSaveToolStripMenuItem");
-            Settings.Default.ShowDiffFormWhenSaving = showDiff;
             Assert.Equal(new[] { "two", "kept" }, File.ReadAllLines(second));
+
+            JNote.Field<ContextMenuStrip>(form, "browsingContextMenuStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == first).PerformClick();
+            JNote.Textbox(form).AppendText("\r\npicked");
+            JNote.Click(form, "quickSaveToolStripMenuItem");
+            Settings.Default.ShowDiffFormWhenSaving = showDiff;
+            Assert.Equal(new[] { "one", "picked" }, File.ReadAllLines(first));
 
             string third = Path.Combine(Path.GetDirectoryName(first), "third.txt");
             JNote.OnNextDialog(d => Press(d, "Yes"));
