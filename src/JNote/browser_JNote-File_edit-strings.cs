@@ -14,6 +14,8 @@ namespace RalroZa
             System.Windows.Forms.RichTextBox currentRichTextBox = GetCurrentRichTextBox();
 
             bool F2key = e.KeyCode == (Keys.F2);
+            bool alt_left = e.Modifiers == Keys.Alt && e.KeyCode == Keys.Left;
+            bool alt_right = e.Modifiers == Keys.Alt && e.KeyCode == Keys.Right;
             bool ctrl_v = e.Modifiers == Keys.Control && e.KeyCode == Keys.V;
             bool shift_insert = e.Modifiers == Keys.Shift && e.KeyCode == Keys.Insert;
             bool shift_delete = e.Modifiers == Keys.Shift && e.KeyCode == Keys.Delete;
@@ -32,6 +34,18 @@ namespace RalroZa
             if (F2key)
             {
                 browsingContextMenuStrip.Show();
+                e.Handled = true;
+            }
+
+            // Mono takes no shortcut keys of the menu bar's own items (back, forward): they are set before the bar lays them out
+            if (alt_left)
+            {
+                backToolStripMenuItem_Click(sender, null);
+                e.Handled = true;
+            }
+            else if (alt_right)
+            {
+                forwardToolStripMenuItem_Click(sender, null);
                 e.Handled = true;
             }
 

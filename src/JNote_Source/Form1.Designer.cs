@@ -341,6 +341,7 @@ namespace RalroZa
             this.backToolStripMenuItem.Size = new System.Drawing.Size(28, 23);
             this.backToolStripMenuItem.ToolTipText = "Click to go back in browsing history";
             this.backToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.backToolStripMenuItem_Click);
+            this.backToolStripMenuItem.Click += (s, e) => { if (ModifierKeys == System.Windows.Forms.Keys.Alt) this.backToolStripMenuItem_Click(s, null); }; // the Alt+Left key; a mouse click already went back on MouseDown
             // 
             // forwardToolStripMenuItem
             // 
@@ -354,6 +355,7 @@ namespace RalroZa
             this.forwardToolStripMenuItem.Size = new System.Drawing.Size(28, 23);
             this.forwardToolStripMenuItem.ToolTipText = "Click to go forward in browsing history";
             this.forwardToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.forwardToolStripMenuItem_Click);
+            this.forwardToolStripMenuItem.Click += (s, e) => { if (ModifierKeys == System.Windows.Forms.Keys.Alt) this.forwardToolStripMenuItem_Click(s, null); }; // the Alt+Right key; a mouse click already went forward on MouseDown
             // 
             // fileToolStripMenuItem
             // 

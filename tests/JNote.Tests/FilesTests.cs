@@ -171,6 +171,10 @@ namespace RalroZa.Tests
             Assert.Equal(first, Current(form).filename);
             JNote.Call(form, "forwardToolStripMenuItem_Click", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal(second, Current(form).filename);
+            JNote.Call(form, "richTextBox_KeyDown", JNote.Textbox(form), new KeyEventArgs(Keys.Alt | Keys.Left));
+            Assert.Equal(first, Current(form).filename);
+            JNote.Call(form, "richTextBox_KeyDown", JNote.Textbox(form), new KeyEventArgs(Keys.Alt | Keys.Right));
+            Assert.Equal(second, Current(form).filename);
 
             bool showDiff = Settings.Default.ShowDiffFormWhenSaving;
             Settings.Default.ShowDiffFormWhenSaving = false;
