@@ -61,6 +61,9 @@ namespace RalroZa.Tests
             form.openFile("/tmp/gone-" + Guid.NewGuid() + ".txt");
             Assert.Equal("Sorry", said);
             Assert.EndsWith("latin.txt", Current(form).filename);
+
+            form.openFile(NewFile("euro.txt", "Preis: 5 €\n", new UTF8Encoding(false)));
+            Assert.Equal("Preis: 5 €", JNote.Textbox(form).Lines[0]);
         }
 
         [Fact]
@@ -186,6 +189,24 @@ namespace RalroZa.Tests
             Assert.Equal(first, Current(form).filename);
             JNote.Call(form, "forwardToolStripMenuItem_Click", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal(second, Current(form).filename);
+            JNote.Call(form, "richTextBox_KeyDown", JNote.Textbox(form), new KeyEventArgs(Keys.Alt | Keys.Left));
+            Assert.Equal(first, Current(form).filename);
+            JNote.Call(form, "richTextBox_KeyDown", JNote.Textbox(form), new KeyEventArgs(Keys.Alt | Keys.Right));
+            Assert.Equal(second, Current(form).filename);
+
+            bool showDiff = Settings.Default.ShowDiffFormWhenSaving;
+            Settings.Default.ShowDiffFormWhenSaving = false;
+            JNote.OnNextDialog(d => Press(d, "No"));
+            JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("file://" + Path.Combine(Path.GetDirectoryName(first), "missing.txt")));
+            JNote.Textbox(form).AppendText("\r\nkept");
+            JNote.Click(form, "quickSaveToolStripMenuItem");
+            Assert.Equal(new[] { "two", "kept" }, File.ReadAllLines(second));
+
+            JNote.Field<ContextMenuStrip>(form, "browsingContextMenuStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == first).PerformClick();
+            JNote.Textbox(form).AppendText("\r\npicked");
+            JNote.Click(form, "quickSaveToolStripMenuItem");
+            Settings.Default.ShowDiffFormWhenSaving = showDiff;
+            Assert.Equal(new[] { "one", "picked" }, File.ReadAllLines(first));
 
             string third = Path.Combine(Path.GetDirectoryName(first), "third.txt");
             JNote.OnNextDialog(d => Press(d, "Yes"));
