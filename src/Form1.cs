@@ -526,12 +526,12 @@ namespace RalroZa
 
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
-            GetCurrentRichTextBox().SelectedText = "░";
+            GetCurrentRichTextBox().SelectedText = "▒";
         }
 
         private void toolStripMenuItem16_Click(object sender, EventArgs e)
         {
-            GetCurrentRichTextBox().SelectedText = "▒";
+            GetCurrentRichTextBox().SelectedText = "░";
         }
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)

@@ -264,7 +264,7 @@ namespace RalroZa
                 int length = 0;
                 foreach (TableOfContentItem c in headlines)
                 {
-                    if (c.headline.Length > length)
+                    if (c.headline.Length + 3 > length)
                     {
                         length = c.headline.Length + 3;
                     };

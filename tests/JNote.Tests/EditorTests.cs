@@ -201,20 +201,22 @@ namespace RalroZa.Tests
         [Fact]
         public void InsertMenu()
         {
-            Form1 form = FormWith("Top\n===\nSub\n---\n");
+            Form1 form = FormWith("Top\n===\nSubsec\n---\n");
             RichTextBox rtb = JNote.Textbox(form);
             rtb.SelectionStart = 0;
             JNote.Click(form, "tableOfContentsToolStripMenuItem");
-            Assert.Equal(new[] { "Table of contents", "=================", "Top...line 5", "Sub...line 7" }, rtb.Lines.Take(4));
+            Assert.Equal(new[] { "Table of contents", "=================", "Top......line 5", "Subsec...line 7" }, rtb.Lines.Take(4));
 
             rtb.Text = "";
             JNote.Click(form, "horizontalRuleToolStripMenuItem");
+            JNote.Click(form, "toolStripMenuItem16");
+            JNote.Click(form, "toolStripMenuItem6");
             JNote.Click(form, "toolStripMenuItem2");
             JNote.Click(form, "gUIDToolStripMenuItem");
             Assert.Equal(Formater.horizonRule, rtb.Lines[0]);
-            Assert.StartsWith("☺", rtb.Lines[1]);
+            Assert.StartsWith("░▒☺", rtb.Lines[1]);
             Guid guid;
-            Assert.True(Guid.TryParse(rtb.Lines[1].Substring(1), out guid));
+            Assert.True(Guid.TryParse(rtb.Lines[1].Substring(3), out guid));
 
             int serial = Settings.Default.Serialnumber;
             rtb.Text = "";
