@@ -16,7 +16,8 @@ namespace RalroZa
             this.rtf = rtf;
             copyRichTextBox.Font = richtextbox.Font;
             copyRichTextBox.BackColor = backColor;
-            copyRichTextBox.Rtf = rtf;
+            // Mono drops the copy's formatting when Rtf is set before the window is shown
+            Load += (s, e) => copyRichTextBox.Rtf = rtf;
         }
 
         private void insertButton_Click(object sender, EventArgs e)

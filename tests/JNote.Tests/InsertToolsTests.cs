@@ -98,6 +98,9 @@ namespace RalroZa.Tests
             rtb.SelectionColor = Color.Red;
             JNote.Click(form, "copyPointtopointToolStripMenuItem");
             PTPCopyForm ptp = Open<PTPCopyForm>();
+            RichTextBox copy = JNote.Field<RichTextBox>(ptp, "copyRichTextBox");
+            copy.Select(0, 3);
+            Assert.Equal(Color.Red.ToArgb(), copy.SelectionColor.ToArgb());
             rtb.Select(rtb.TextLength, 0);
             Press(ptp, "insertButton");
             Assert.Equal("red plainred", rtb.Text);
