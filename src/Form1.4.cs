@@ -272,9 +272,12 @@ namespace RalroZa
 		{
 			int linesPerPage = 0;
 			int charactersOnPage = 0;
+			// Mono draws printed text in points whatever the page unit: measure and draw in points, the margins converted from hundredths of an inch
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			RectangleF marginBounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
 
-			e.Graphics.MeasureString(stringToPrint, GetCurrentRichTextBox().Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out charactersOnPage, out linesPerPage);
-			e.Graphics.DrawString(stringToPrint, GetCurrentRichTextBox().Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+			e.Graphics.MeasureString(stringToPrint, GetCurrentRichTextBox().Font, marginBounds.Size, StringFormat.GenericTypographic, out charactersOnPage, out linesPerPage);
+			e.Graphics.DrawString(stringToPrint, GetCurrentRichTextBox().Font, Brushes.Black, marginBounds, StringFormat.GenericTypographic);
 			stringToPrint = stringToPrint.Substring(charactersOnPage);
 			e.HasMorePages = stringToPrint.Length > 0;
 		}
