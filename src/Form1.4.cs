@@ -301,6 +301,12 @@ namespace RalroZa
 				toolStrip.Items.RemoveAt(0);
 				toolStrip.Items.Insert(0, tsi);
 			}
+			foreach (ToolBar toolBar in this.printPreviewDialog.Controls.OfType<ToolBar>()) // Mono's print button only writes "do print here": it clicks JNote's button, kept in its Tag
+			{
+				if (toolBar.Buttons[0].Tag is int)
+					toolBar.ButtonClick += (s, a) => (a.Button.Tag as ToolStripButton)?.PerformClick();
+				toolBar.Buttons[0].Tag = tsi;
+			}
 
 			this.printPreviewDialog.ShowDialog();
 

@@ -278,10 +278,17 @@ namespace RalroZa.Tests
             Form1 form = FormWith(string.Join("\n", Enumerable.Range(1, 120).Select(x => "Line " + x)));
             PrintPreviewDialog preview = JNote.Field<PrintPreviewDialog>(form, "printPreviewDialog");
             int pages = 0;
-            JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) => { pages++; preview.BeginInvoke((MethodInvoker)preview.Close); };
+            // Mono's preview has a ToolBar: its print button prints through JNote's print dialog
+            ToolBar toolBar = preview.Controls.OfType<ToolBar>().Single();
+            JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) => { if (pages++ == 0) preview.BeginInvoke((MethodInvoker)(() =>
+            {
+                JNote.OnNextDialog(printDialog => printDialog.AcceptButton.PerformClick());
+                JNote.Call(toolBar, "OnButtonClick", new ToolBarButtonClickEventArgs(toolBar.Buttons[0]));
+                preview.Close();
+            })); };
             JNote.Click(form, "printPreviewToolStripMenuItem");
             Assert.Same(JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument"), preview.Document);
-            Assert.Equal(1, pages);
+            Assert.Equal(2, pages);
             Assert.Equal("", JNote.Field<string>(form, "stringToPrint"));
         }
     }
