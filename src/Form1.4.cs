@@ -277,9 +277,12 @@ namespace RalroZa
 		{
 			int linesPerPage = 0;
 			int charactersOnPage = 0;
+			// Mono draws printed text in points whatever the page unit: measure and draw in points, the margins converted from hundredths of an inch
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			RectangleF marginBounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
 
-			e.Graphics.MeasureString(stringToPrint, GetCurrentRichTextBox().Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out charactersOnPage, out linesPerPage);
-			e.Graphics.DrawString(stringToPrint, GetCurrentRichTextBox().Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+			e.Graphics.MeasureString(stringToPrint, GetCurrentRichTextBox().Font, marginBounds.Size, StringFormat.GenericTypographic, out charactersOnPage, out linesPerPage);
+			e.Graphics.DrawString(stringToPrint, GetCurrentRichTextBox().Font, Brushes.Black, marginBounds, StringFormat.GenericTypographic);
 			stringToPrint = stringToPrint.Substring(charactersOnPage);
 			e.HasMorePages = stringToPrint.Length > 0;
 		}
@@ -302,6 +305,12 @@ namespace RalroZa
 			{
 				toolStrip.Items.RemoveAt(0);
 				toolStrip.Items.Insert(0, tsi);
+			}
+			foreach (ToolBar toolBar in this.printPreviewDialog.Controls.OfType<ToolBar>()) // Mono's print button only writes "do print here": it clicks JNote's button, kept in its Tag
+			{
+				if (toolBar.Buttons[0].Tag is int)
+					toolBar.ButtonClick += (s, a) => (a.Button.Tag as ToolStripButton)?.PerformClick();
+				toolBar.Buttons[0].Tag = tsi;
 			}
 
 			this.printPreviewDialog.ShowDialog();

@@ -211,20 +211,22 @@ namespace RalroZa.Tests
         [Fact]
         public void InsertMenu()
         {
-            Form1 form = FormWith("Top\n===\nSub\n---\n");
+            Form1 form = FormWith("Top\n===\nSubsec\n---\n");
             RichTextBox rtb = JNote.Textbox(form);
             rtb.SelectionStart = 0;
             JNote.Click(form, "tableOfContentsToolStripMenuItem");
-            Assert.Equal(new[] { "Table of contents", "=================", "Top...line 5", "Sub...line 7" }, rtb.Lines.Take(4));
+            Assert.Equal(new[] { "Table of contents", "=================", "Top......line 5", "Subsec...line 7" }, rtb.Lines.Take(4));
 
             rtb.Text = "";
             JNote.Click(form, "horizontalRuleToolStripMenuItem");
+            JNote.Click(form, "toolStripMenuItem16");
+            JNote.Click(form, "toolStripMenuItem6");
             JNote.Click(form, "toolStripMenuItem2");
             JNote.Click(form, "gUIDToolStripMenuItem");
             Assert.Equal(Formater.horizonRule, rtb.Lines[0]);
-            Assert.StartsWith("☺", rtb.Lines[1]);
+            Assert.StartsWith("░▒☺", rtb.Lines[1]);
             Guid guid;
-            Assert.True(Guid.TryParse(rtb.Lines[1].Substring(1), out guid));
+            Assert.True(Guid.TryParse(rtb.Lines[1].Substring(3), out guid));
 
             int serial = Settings.Default.Serialnumber;
             rtb.Text = "";
@@ -286,10 +288,17 @@ namespace RalroZa.Tests
             Form1 form = FormWith(string.Join("\n", Enumerable.Range(1, 120).Select(x => "Line " + x)));
             PrintPreviewDialog preview = JNote.Field<PrintPreviewDialog>(form, "printPreviewDialog");
             int pages = 0;
-            JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) => { pages++; preview.BeginInvoke((MethodInvoker)preview.Close); };
+            // Mono's preview has a ToolBar: its print button prints through JNote's print dialog
+            ToolBar toolBar = preview.Controls.OfType<ToolBar>().Single();
+            JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) => { if (pages++ == 0) preview.BeginInvoke((MethodInvoker)(() =>
+            {
+                JNote.OnNextDialog(printDialog => printDialog.AcceptButton.PerformClick());
+                JNote.Call(toolBar, "OnButtonClick", new ToolBarButtonClickEventArgs(toolBar.Buttons[0]));
+                preview.Close();
+            })); };
             JNote.Click(form, "printPreviewToolStripMenuItem");
             Assert.Same(JNote.Field<System.Drawing.Printing.PrintDocument>(form, "printDocument"), preview.Document);
-            Assert.Equal(1, pages);
+            Assert.Equal(2, pages);
             Assert.Equal("", JNote.Field<string>(form, "stringToPrint"));
         }
     }
