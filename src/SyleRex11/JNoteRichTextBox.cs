@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace RalroZa
@@ -14,8 +15,46 @@ namespace RalroZa
     {
         private bool forgettingSelectionLength = false;
 
+        // Mono's own undo loses text and can throw, and it has no redo: Ctrl+Z and Ctrl+Y use these changes,
+        // each kept as where it starts, the text it put there and the text it replaced
+        private readonly Stack<Tuple<int, string, string>> undoChanges = new Stack<Tuple<int, string, string>>();
+        private readonly Stack<Tuple<int, string, string>> redoChanges = new Stack<Tuple<int, string, string>>();
+        private string textBefore = "";
+        private bool undoing = false;
+
+        public override string Text
+        {
+            get
+            {
+                return base.Text;
+            }
+            set
+            {
+                base.Text = value;
+                undoChanges.Clear(); // like .NET, setting the whole text empties the undo
+                redoChanges.Clear();
+            }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
+            string text = this.Text;
+            if (!undoing && text != textBefore)
+            {
+                int start = 0;
+                while (start < text.Length && start < textBefore.Length && text[start] == textBefore[start])
+                {
+                    start++;
+                }
+                int end = 0;
+                while (end < text.Length - start && end < textBefore.Length - start && text[text.Length - 1 - end] == textBefore[textBefore.Length - 1 - end])
+                {
+                    end++;
+                }
+                undoChanges.Push(Tuple.Create(start, text.Substring(start, text.Length - start - end), textBefore.Substring(start, textBefore.Length - start - end)));
+                redoChanges.Clear();
+            }
+            textBefore = text;
             ForgetSelectionLength();
             base.OnTextChanged(e);
         }
@@ -24,6 +63,25 @@ namespace RalroZa
         {
             ForgetSelectionLength();
             base.OnSelectionChanged(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
+            {
+                Stack<Tuple<int, string, string>> from = e.KeyCode == Keys.Z ? undoChanges : redoChanges;
+                if (from.Count > 0)
+                {
+                    Tuple<int, string, string> change = from.Pop();
+                    (from == undoChanges ? redoChanges : undoChanges).Push(Tuple.Create(change.Item1, change.Item3, change.Item2));
+                    undoing = true;
+                    this.Select(change.Item1, change.Item2.Length);
+                    this.SelectedText = change.Item3; // the caret goes behind the text put back
+                    undoing = false;
+                }
+                e.SuppressKeyPress = true;
+            }
+            base.OnKeyDown(e);
         }
 
         public override string SelectedText

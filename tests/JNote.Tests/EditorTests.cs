@@ -113,6 +113,15 @@ namespace RalroZa.Tests
             JNote.Click(form, "cutToolStripMenuItem");
             Assert.Equal("line", rtb.Lines[0]);
 
+            // Ctrl+Z and Ctrl+Y, which Edit's undo and redo send, go back over the cut and the paste, caret included
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+            Assert.Equal(6, rtb.SelectionStart);
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+            Assert.Equal(new[] { "first line", "second line" }, rtb.Lines);
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Y));
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Y));
+            Assert.Equal(new[] { "line", "second linefirst" }, rtb.Lines);
+
             rtb.Select(1, 0);
             JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Shift | Keys.Delete));
             Assert.Equal(new[] { "second linefirst" }, rtb.Lines);
