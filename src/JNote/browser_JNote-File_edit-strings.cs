@@ -25,8 +25,8 @@ namespace RalroZa
             if ((e.KeyCode == Keys.Tab) && (Properties.Settings.Default.TabIsWhitespaces))
             {
                 e.Handled = true;
+                e.SuppressKeyPress = true; // Mono drops the Tab character already: keep it out on .NET too, not delete it after the spaces
                 currentRichTextBox.SelectedText = Helpers.charFactory(' ', Properties.Settings.Default.TabWhitespaceCount);
-                SendKeys.Send("{BACKSPACE}");
             };
 
             if (F2key)

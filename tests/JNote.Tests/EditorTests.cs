@@ -125,6 +125,16 @@ namespace RalroZa.Tests
             rtb.Select(1, 0);
             JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Shift | Keys.Delete));
             Assert.Equal(new[] { "second linefirst" }, rtb.Lines);
+
+            // Tab as spaces inserts exactly TabWhitespaceCount, and no Tab character
+            Settings.Default.TabIsWhitespaces = true;
+            Settings.Default.TabWhitespaceCount = 3;
+            rtb.SelectionStart = 1;
+            KeyEventArgs tab = new KeyEventArgs(Keys.Tab);
+            JNote.Call(form, "richTextBox_KeyDown", rtb, tab);
+            Settings.Default.Reset();
+            Assert.Equal("s   econd linefirst", rtb.Text.TrimEnd());
+            Assert.True(tab.SuppressKeyPress);
         }
 
         [Fact]
