@@ -185,7 +185,7 @@ namespace RalroZa
                     {
                         // Am I within an unordered list
                         int lineStart = currentRichTextBox.GetFirstCharIndexOfCurrentLine();
-                        int lineNumber = currentRichTextBox.GetLineFromCharIndex(lineStart);
+                        int lineNumber = currentRichTextBox.Text.Substring(0, lineStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
                         if ((currentRichTextBox.Lines[lineNumber].Trim())?.Length > 0)
                         {
                             int numOfSpaces = currentRichTextBox.Lines[lineNumber].Length - (currentRichTextBox.Lines[lineNumber]).TrimStart().Length;

@@ -215,6 +215,11 @@ namespace RalroZa.Tests
             bool wrap = rtb.WordWrap;
             JNote.Click(form, "wordWrapToolStripMenuItem");
             Assert.NotEqual(wrap, rtb.WordWrap);
+            // Enter after a line that wraps keeps the indent of the file's line
+            rtb.Text = string.Join(" ", Enumerable.Repeat("wrapped", 100)) + "\n  indented";
+            rtb.SelectionStart = rtb.TextLength;
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Return));
+            Assert.Equal("  ", rtb.Lines[2]);
         }
 
         [Fact]
