@@ -563,6 +563,7 @@ namespace RalroZa
             int ss = rtb.SelectionStart;
 
             RichTextBox WorkBox = new RichTextBox();
+            WorkBox.ForeColor = rtb.ForeColor; // Mono makes the text that Rtf loads before ForeColor is set black
             WorkBox.Rtf = Helpers.MonoSafeRtf(rtb.Rtf, rtb.Text);
             WorkBox.WordWrap = rtb.WordWrap;
             WorkBox.Font = rtb.Font;

@@ -220,6 +220,14 @@ namespace RalroZa.Tests
             rtb.SelectionStart = rtb.TextLength;
             JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Return));
             Assert.Equal("  ", rtb.Lines[2]);
+
+            // A document marked up in a dark scheme shows its plain text in the scheme's colour
+            Settings.Default.Theme = "Terminal";
+            form = FormWith("plain text");
+            Settings.Default.Reset();
+            rtb = JNote.Textbox(form);
+            JNote.Click(form, "inspectToolStripMenuItem");
+            Assert.Equal(ColorSchemeCreator.ColorSchemeFactory()[3].ForeColor.ToArgb(), colorAt(0, 5));
         }
 
         [Fact]
