@@ -27,8 +27,8 @@ namespace RalroZa
             if ((e.KeyCode == Keys.Tab) && (Properties.Settings.Default.TabIsWhitespaces))
             {
                 e.Handled = true;
+                e.SuppressKeyPress = true; // Mono drops the Tab character already: keep it out on .NET too, not delete it after the spaces
                 currentRichTextBox.SelectedText = Helpers.charFactory(' ', Properties.Settings.Default.TabWhitespaceCount);
-                SendKeys.Send("{BACKSPACE}");
             };
 
             if (F2key)
@@ -199,7 +199,7 @@ namespace RalroZa
                     {
                         // Am I within an unordered list
                         int lineStart = currentRichTextBox.GetFirstCharIndexOfCurrentLine();
-                        int lineNumber = currentRichTextBox.GetLineFromCharIndex(lineStart);
+                        int lineNumber = currentRichTextBox.Text.Substring(0, lineStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
                         if ((currentRichTextBox.Lines[lineNumber].Trim())?.Length > 0)
                         {
                             int numOfSpaces = currentRichTextBox.Lines[lineNumber].Length - (currentRichTextBox.Lines[lineNumber]).TrimStart().Length;

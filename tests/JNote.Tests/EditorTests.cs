@@ -120,12 +120,31 @@ namespace RalroZa.Tests
             JNote.Click(form, "cutToolStripMenuItem");
             Assert.Equal("line", rtb.Lines[0]);
 
+            // Ctrl+Z and Ctrl+Y, which Edit's undo and redo send, go back over the cut and the paste, caret included
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+            Assert.Equal(6, rtb.SelectionStart);
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Z));
+            Assert.Equal(new[] { "first line", "second line" }, rtb.Lines);
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Y));
+            JNote.Call(rtb, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Y));
+            Assert.Equal(new[] { "line", "second linefirst" }, rtb.Lines);
+
             rtb.Select(5, 0);
             JNote.Click(form, "deleteToolStripMenuItem");
             Assert.Equal(new[] { "line", "linefirst" }, rtb.Lines);
             rtb.Select(1, 0);
             JNote.Click(form, "deleteLineToolStripMenuItem");
             Assert.Equal(new[] { "linefirst" }, rtb.Lines);
+
+            // Tab as spaces inserts exactly TabWhitespaceCount, and no Tab character
+            Settings.Default.TabIsWhitespaces = true;
+            Settings.Default.TabWhitespaceCount = 3;
+            rtb.SelectionStart = 1;
+            KeyEventArgs tab = new KeyEventArgs(Keys.Tab);
+            JNote.Call(form, "richTextBox_KeyDown", rtb, tab);
+            Settings.Default.Reset();
+            Assert.Equal("l   inefirst", rtb.Text.TrimEnd());
+            Assert.True(tab.SuppressKeyPress);
         }
 
         [Fact]
@@ -206,6 +225,19 @@ namespace RalroZa.Tests
             bool wrap = rtb.WordWrap;
             JNote.Click(form, "wordWrapToolStripMenuItem");
             Assert.NotEqual(wrap, rtb.WordWrap);
+            // Enter after a line that wraps keeps the indent of the file's line
+            rtb.Text = string.Join(" ", Enumerable.Repeat("wrapped", 100)) + "\n  indented";
+            rtb.SelectionStart = rtb.TextLength;
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Return));
+            Assert.Equal("  ", rtb.Lines[2]);
+
+            // A document marked up in a dark scheme shows its plain text in the scheme's colour
+            Settings.Default.Theme = "Terminal";
+            form = FormWith("plain text");
+            Settings.Default.Reset();
+            rtb = JNote.Textbox(form);
+            JNote.Click(form, "inspectToolStripMenuItem");
+            Assert.Equal(ColorSchemeCreator.ColorSchemeFactory()[3].ForeColor.ToArgb(), colorAt(0, 5));
         }
 
         [Fact]
