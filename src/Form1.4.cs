@@ -309,7 +309,9 @@ namespace RalroZa
 			foreach (ToolBar toolBar in this.printPreviewDialog.Controls.OfType<ToolBar>()) // Mono's print button only writes "do print here": it clicks JNote's button, kept in its Tag
 			{
 				if (toolBar.Buttons[0].Tag is int)
+				{
 					toolBar.ButtonClick += (s, a) => (a.Button.Tag as ToolStripButton)?.PerformClick();
+				}
 				toolBar.Buttons[0].Tag = tsi;
 			}
 
@@ -346,7 +348,10 @@ namespace RalroZa
 		{
 			// Mono's SendKeys sends no Delete key: delete what Ctrl+Del deletes, the selection, else the rest of the word and the space or line break after it
 			RichTextBox rtb = GetCurrentRichTextBox();
-			if (rtb.SelectedText.Length == 0) { rtb.Select(rtb.SelectionStart, System.Text.RegularExpressions.Regex.Match(rtb.Text.Substring(rtb.SelectionStart), @"^\S*\s?").Length); }
+			if (rtb.SelectedText.Length == 0)
+			{
+				rtb.Select(rtb.SelectionStart, System.Text.RegularExpressions.Regex.Match(rtb.Text.Substring(rtb.SelectionStart), @"^\S*\s?").Length);
+			}
 			rtb.SelectedText = "";
 		}
 
