@@ -64,6 +64,8 @@ namespace RalroZa.Tests
 
             form.openFile(NewFile("euro.txt", "Preis: 5 €\n", new UTF8Encoding(false)));
             Assert.Equal("Preis: 5 €", JNote.Textbox(form).Lines[0]);
+            form.openFile(NewFile("emoji.txt", "Smile 😀 ok\n", new UTF8Encoding(false)));
+            Assert.Equal("Smile 😀 ok", JNote.Textbox(form).Lines[0]);
         }
 
         [Fact]

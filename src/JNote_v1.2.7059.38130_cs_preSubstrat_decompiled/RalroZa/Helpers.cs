@@ -136,7 +136,7 @@ namespace RalroZa
                     utf8 = true;
                     continue;
                 }
-                if (indexFindEncoding + 2 < taster && buffer[indexFindEncoding] >= 0xE0 && buffer[indexFindEncoding] <= 0xF0 &&
+                if (indexFindEncoding + 2 < taster && buffer[indexFindEncoding] >= 0xE0 && buffer[indexFindEncoding] <= 0xEF &&
                     buffer[indexFindEncoding + 1] >= 0x80 && buffer[indexFindEncoding + 1] < 0xC0 &&
                     buffer[indexFindEncoding + 2] >= 0x80 && buffer[indexFindEncoding + 2] < 0xC0)
                 {
