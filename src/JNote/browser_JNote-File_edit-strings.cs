@@ -98,8 +98,8 @@ namespace RalroZa
             }
             else if (shift_delete)
             {
-                int line = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.SelectionStart);
-                int start = currentRichTextBox.GetFirstCharIndexOfCurrentLine();
+                int line = currentRichTextBox.Text.Substring(0, currentRichTextBox.SelectionStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex and GetFirstCharIndexOfCurrentLine count wrapped lines on screen
+                int start = currentRichTextBox.Text.Substring(0, currentRichTextBox.SelectionStart).LastIndexOf('\n') + 1;
                 try
                 {
                     currentRichTextBox.Select(start, currentRichTextBox.Lines[line].Length + 1);
@@ -312,9 +312,9 @@ namespace RalroZa
             if (GetCurrentRichTextBox().TextLength > 0)
             {
                 int caret = GetCurrentRichTextBox().SelectionStart;
-                int lineStart = GetCurrentRichTextBox().GetFirstCharIndexOfCurrentLine();
+                int lineStart = GetCurrentRichTextBox().Text.Substring(0, caret).LastIndexOf('\n') + 1; // the file's line: GetFirstCharIndexOfCurrentLine and GetLineFromCharIndex count wrapped lines on screen
                 int offset = caret - lineStart;
-                string text = GetCurrentRichTextBox().Lines[GetCurrentRichTextBox().GetLineFromCharIndex(lineStart)];
+                string text = GetCurrentRichTextBox().Lines[GetCurrentRichTextBox().Text.Substring(0, lineStart).Count(c => c == '\n')];
                 int end = text.IndexOfAny(new char[] { ' ', '\t' }, offset);
                 if (end < 0)
                 {

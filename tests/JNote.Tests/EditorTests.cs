@@ -19,6 +19,17 @@ namespace RalroZa.Tests
             return form;
         }
 
+        /// <summary>Word wrap on, and a first line that wraps on screen above the text: GetLineFromCharIndex counts lines on screen there.</summary>
+        static Form1 BelowAWrappedLine(string text)
+        {
+            Form1 form = JNote.NewForm();
+            RichTextBox rtb = JNote.Textbox(form);
+            rtb.WordWrap = true;
+            IntPtr laidOut = rtb.Handle;
+            rtb.Text = string.Join(" ", Enumerable.Repeat("wrapped", 100)) + "\n" + text;
+            return form;
+        }
+
         static int TabCount(Form1 form)
         {
             return JNote.Field<TabControl>(form, "tabControl").TabCount;
@@ -145,6 +156,13 @@ namespace RalroZa.Tests
             Settings.Default.Reset();
             Assert.Equal("l   inefirst", rtb.Text.TrimEnd());
             Assert.True(tab.SuppressKeyPress);
+
+            // Shift+Delete below a line that wraps deletes the file's line
+            form = BelowAWrappedLine("gone\nkept");
+            rtb = JNote.Textbox(form);
+            rtb.SelectionStart = rtb.Text.IndexOf("gone") + 2;
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Shift | Keys.Delete));
+            Assert.Equal("kept", rtb.Lines[1]);
         }
 
         [Fact]
@@ -162,6 +180,12 @@ namespace RalroZa.Tests
             JNote.Click(form, "sortLinesRandomlyToolStripMenuItem");
             Assert.Equal(new[] { "a", "b", "c" }, rtb.Lines.Take(3).OrderBy(x => x));
             Assert.Equal("keep", rtb.Lines[3]);
+
+            form = BelowAWrappedLine("b\nc\na\nkeep");
+            rtb = JNote.Textbox(form);
+            rtb.Select(rtb.Text.IndexOf("b\n"), 5);
+            JNote.Click(form, "sortLinesAscendingToolStripMenuItem");
+            Assert.Equal(new[] { "a", "b", "c", "keep" }, rtb.Lines.Skip(1));
         }
 
         [Fact]
@@ -200,6 +224,13 @@ namespace RalroZa.Tests
             JNote.Click(form, "highlightToolStripMenuItem");
             rtb.Select(2, 3);
             Assert.Equal(ColorSchemeCreator.ColorSchemeFactory()[0].Highlight.ToArgb(), rtb.SelectionBackColor.ToArgb());
+
+            // below a line that wraps, bullets go to the file's lines at their indent
+            form = BelowAWrappedLine("  x\n  y");
+            rtb = JNote.Textbox(form);
+            rtb.Select(rtb.Text.IndexOf("  x"), 7);
+            JNote.Click(form, "bulletsToolStripMenuItem");
+            Assert.Equal(new[] { "  • x", "  • y" }, rtb.Lines.Skip(1));
         }
 
         [Fact]

@@ -68,9 +68,9 @@ namespace RalroZa
             rtb.DeselectAll();
             foreach (int line in selectedLines)
             {
-                rtb.SelectionStart = rtb.GetFirstCharIndexFromLine(line) + Lookup.getCurrentLineIdent(rtb);
+                rtb.SelectionStart = rtb.Lines.Take(line).Sum(l => l.Length + 1) + Lookup.getCurrentLineIdent(rtb); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
                 rtb.SelectedText = string.Format("{0} ", bulletChar);
-                rtb.SelectionStart = rtb.GetFirstCharIndexOfCurrentLine() + rtb.Lines[rtb.GetLineFromCharIndex(rtb.GetFirstCharIndexOfCurrentLine())].Length;
+                rtb.SelectionStart = Lookup.getCurrentLineEndingIndex(rtb);
             }
         }
 
@@ -81,9 +81,9 @@ namespace RalroZa
             int number = 1;
             try
             {
-                int lineFromCharIndex = rtb.GetLineFromCharIndex(rtb.GetFirstCharIndexOfCurrentLine());
+                int lineFromCharIndex = rtb.Text.Substring(0, rtb.GetFirstCharIndexOfCurrentLine()).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
                 string previousLine = rtb.Lines[lineFromCharIndex - 1];
-                Regex regex = new Regex(@"\d+.");
+                Regex regex = new Regex(@"^\s*\d+\.");
                 Match match = regex.Match(previousLine);
                 if (match.Success)
                 {
@@ -95,9 +95,9 @@ namespace RalroZa
             }
             foreach (int line in selectedLines)
             {
-                rtb.SelectionStart = rtb.GetFirstCharIndexFromLine(line) + Lookup.getCurrentLineIdent(rtb);
+                rtb.SelectionStart = rtb.Lines.Take(line).Sum(l => l.Length + 1) + Lookup.getCurrentLineIdent(rtb); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
                 rtb.SelectedText = string.Format("{0}. ", number);
-                rtb.SelectionStart = rtb.GetFirstCharIndexOfCurrentLine() + rtb.Lines[rtb.GetLineFromCharIndex(rtb.GetFirstCharIndexOfCurrentLine())].Length;
+                rtb.SelectionStart = Lookup.getCurrentLineEndingIndex(rtb);
                 number++;
             }
         }

@@ -16,8 +16,8 @@ namespace RalroZa {
             if (richTextBox.Text[richTextBox.SelectionStart] == ' ') {
                 return string.Empty;
             }
-            int firstCharIndexOfCurrentLine = richTextBox.GetFirstCharIndexOfCurrentLine();
-            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(firstCharIndexOfCurrentLine);
+            int firstCharIndexOfCurrentLine = richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1; // the file's line: GetFirstCharIndexOfCurrentLine and GetLineFromCharIndex count wrapped lines on screen
+            int lineFromCharIndex = richTextBox.Text.Substring(0, firstCharIndexOfCurrentLine).Count(c => c == '\n');
             int caretOffset = richTextBox.SelectionStart - firstCharIndexOfCurrentLine;
             string line = richTextBox.Lines[lineFromCharIndex];
             int wordEnd = line.IndexOf(' ', caretOffset);
@@ -36,9 +36,9 @@ namespace RalroZa {
         public static int getCurrentLineEndingIndex(RichTextBox richTextBox) {
             try
             {
-                int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.SelectionStart);
+                int lineFromCharIndex = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
                 int length = richTextBox.Lines[lineFromCharIndex].Length;
-                return richTextBox.GetFirstCharIndexFromLine(lineFromCharIndex) + length;
+                return richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1 + length;
             } catch
             {
                 return 0;
@@ -49,7 +49,7 @@ namespace RalroZa {
             try
             {
                 int firstCharIndexOfCurrentLine = richTextBox.GetFirstCharIndexOfCurrentLine();
-                int lineFromCharIndex = richTextBox.GetLineFromCharIndex(firstCharIndexOfCurrentLine);
+                int lineFromCharIndex = richTextBox.Text.Substring(0, firstCharIndexOfCurrentLine).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
                 return Lookup.getLineIndent(richTextBox, lineFromCharIndex);
             }  catch
             {
@@ -107,7 +107,7 @@ namespace RalroZa {
 
         public static int[] getSelectedLines(RichTextBox richTextBox) {
             List<int> result = new List<int>();
-            int lineFromCharIndex = richTextBox.GetLineFromCharIndex(richTextBox.SelectionStart); // Mono's current line is the one the selection ends in
+            int lineFromCharIndex = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line where the selection starts (GetLineFromCharIndex counts wrapped lines on screen; Mono's current line is the one the selection ends in)
             int lineCount = richTextBox.SelectedText.Split(new char[]
                 {
                 '\n'
@@ -127,7 +127,7 @@ namespace RalroZa {
             foreach (int line in selectedLines) {
                 totalLength += rtb.Lines[line].Length + 1;
             }
-            int firstCharIndexFromLine = rtb.GetFirstCharIndexFromLine(selectedLines[0]);
+            int firstCharIndexFromLine = rtb.Lines.Take(selectedLines[0]).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
             rtb.Select(firstCharIndexFromLine, totalLength);
             List<string> list = rtb.SelectedText.Split(new string[]
                 {
