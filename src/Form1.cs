@@ -634,7 +634,7 @@ namespace RalroZa
             string hyperlink = e.LinkText.Replace("%20", " ");
 
             // open in JNote?
-            if (hyperlink.ToLower().EndsWith(".txt") || hyperlink.ToLower().EndsWith(".log"))
+            if (hyperlink.ToLower().StartsWith("file://") && (hyperlink.ToLower().EndsWith(".txt") || hyperlink.ToLower().EndsWith(".log")))
             {
                 string path = hyperlink.Substring("file://".Length);
 
@@ -645,8 +645,8 @@ namespace RalroZa
 
                 if ((ModifierKeys & Keys.Shift) != 0) // Shift => open a new window
                 {
-                    Process p = Process.Start(System.Reflection.Assembly.GetAssembly(typeof(Form1)).Location, path); // open link in new instance (Mono runs no file:// CodeBase)
-                    while (!SystemCalls.SetForegroundWindow(p.MainWindowHandle)) ;
+                    Process p = Process.Start(System.Reflection.Assembly.GetAssembly(typeof(Form1)).Location, "\"" + path + "\""); // open link in new instance (Mono runs no file:// CodeBase)
+                    while (!p.HasExited && !SystemCalls.SetForegroundWindow(p.MainWindowHandle)) p.Refresh(); // until the new window shows or the process ends: Refresh lets Process read the handle again
                 }
                 else
                 {

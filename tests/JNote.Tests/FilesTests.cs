@@ -214,6 +214,33 @@ namespace RalroZa.Tests
             JNote.OnNextDialog(d => Press(d, "Yes"));
             JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("file://" + third));
             Assert.Equal(third, Current(form).filename);
+
+            // A web link that ends in .txt goes to the desktop's handler of addresses (a stand-in writes down what it gets)
+            string handler = Path.Combine(Path.GetDirectoryName(first), "xdg-open");
+            File.WriteAllText(handler, "#!/bin/sh\nprintf %s \"$1\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.address\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + handler + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(first) + ":" + path);
+            Timer asked = JNote.OnNextDialog(d => Press(d, "No"));
+            JNote.Call(form, "richTextBox_LinkClicked", form, new LinkClickedEventArgs("http://localhost/readme.txt"));
+            for (int i = 0; i < 100 && !File.Exists(handler + ".address"); i++)
+            {
+                System.Threading.Thread.Sleep(50);
+            }
+            asked.Dispose();
+            Environment.SetEnvironmentVariable("PATH", path);
+            Assert.Equal("http://localhost/readme.txt", File.ReadAllText(handler + ".address"));
+
+            // Ctrl+Enter on a link below a line that wraps on screen opens the link
+            form = Open(NewFile("wrapped.txt", string.Join(" ", Enumerable.Repeat("wrapped", 100)) + "\nsee file://" + second, Encoding.UTF8));
+            RichTextBox rtb = JNote.Textbox(form);
+            rtb.WordWrap = true;
+            JNote.Call(form, "CreateHandle");
+            IntPtr laidOut = rtb.Handle;
+            rtb.SelectionStart = rtb.TextLength - 2;
+            JNote.Call(form, "richTextBox_KeyDown", rtb, new KeyEventArgs(Keys.Control | Keys.Enter));
+            Application.DoEvents();
+            Assert.Equal(second, Current(form).filename);
         }
 
         [Fact]

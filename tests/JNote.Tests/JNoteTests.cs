@@ -53,9 +53,9 @@ namespace RalroZa.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog that opens: act gets the dialog, once it shows.
+        /// Answers the next dialog that opens: act gets the dialog, once it shows. Disposing the timer stops the wait.
         /// </summary>
-        public static void OnNextDialog(Action<Form> act)
+        public static Timer OnNextDialog(Action<Form> act)
         {
             int before = Application.OpenForms.Count;
             Timer timer = new Timer() { Interval = 50 };
@@ -74,6 +74,7 @@ namespace RalroZa.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
     }
 }
