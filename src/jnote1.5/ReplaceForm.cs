@@ -239,7 +239,7 @@ namespace RalroZa
 
         private void searchButton_Click(object sender, EventArgs e)
         {
-            if (removedStartingReplaceText)
+            if (removedStartingSearchText)
             {
                 find();
             }
@@ -258,6 +258,7 @@ namespace RalroZa
             if (parentText.SelectionLength > 0 && string.Compare(parentText.SelectedText, searchInputTextbox.Text, !caseSenstitiveCheckbox.Checked) == 0)
             {
                 parentText.SelectedText = removedStartingReplaceText ? replaceInputTextBox.Text : "";
+                findIndex = parentText.SelectionStart; // go on behind the replacement: an empty one leaves the caret where the match began
                 nextButton.PerformClick();
             }
             else
@@ -277,9 +278,9 @@ namespace RalroZa
                     parentText.Select(findIndex, searchInputTextbox.Text.Length);
                     string replacement = removedStartingReplaceText ? replaceInputTextBox.Text : "";
                     parentText.SelectedText = replacement;
-                    findIndex += Math.Max(1, replacement.Length);
+                    findIndex += replacement.Length;
                 }
-            } while (findIndex > 0);
+            } while (findIndex > -1);
         }
 
         private void EnteringForm(object sender, EventArgs e)

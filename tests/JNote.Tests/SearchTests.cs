@@ -90,6 +90,23 @@ namespace RalroZa.Tests
             Press(replace, "replaceAllButton");
             Assert.Equal("X pear X", JNote.Textbox(form).Text);
             replace.Dispose();
+
+            // Alt+S searches for what was typed, the replace box untouched; replacing with nothing goes on where the match was
+            form = JNote.NewForm();
+            JNote.Textbox(form).Text = "aab a";
+            JNote.Click(form, "replaceToolStripMenuItem");
+            replace = Application.OpenForms.OfType<ReplaceForm>().Last();
+            JNote.Call(replace, "searchInputTexbox_KeyDown", replace.searchInputTextbox, new KeyEventArgs(Keys.A));
+            replace.searchInputTextbox.Text = "a";
+            JNote.Call(replace, "SearchForm_KeyDown", replace, new KeyEventArgs(Keys.Alt | Keys.S));
+            Assert.Equal("a", JNote.Textbox(form).SelectedText);
+            Press(replace, "replaceButton");
+            Assert.Equal("ab a", JNote.Textbox(form).Text);
+            Assert.Equal(0, JNote.Textbox(form).SelectionStart);
+            JNote.Textbox(form).Text = "aa";
+            Press(replace, "replaceAllButton");
+            Assert.Equal("", JNote.Textbox(form).Text);
+            replace.Dispose();
         }
 
         [Fact]
