@@ -86,7 +86,7 @@ namespace RalroZa
             richTextBox.BackColor = Color.DarkGray;
             richTextBox.ForeColor = Color.LightGray;
 
-            tab.tabPageSyncTickCount = 10;
+            tab.tabPageSyncTickCount = tab.tabPageSyncTimer.Enabled ? 9 : 10; // a flash going on keeps the icon it saved at 10
 
             tab.tabPageSyncTimer.Tick -= FlashSyncIcon;
             tab.tabPageSyncTimer.Tick += FlashSyncIcon;

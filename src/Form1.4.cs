@@ -186,7 +186,7 @@ namespace RalroZa
 				{
 					this.exitToolStripMenuItem.PerformClick();
 				}
-
+				return;
 			}
 
 			// WHEN THERE ARE TABS

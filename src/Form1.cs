@@ -159,6 +159,7 @@ namespace RalroZa
                         fileframe.fileSystemWatcher = GetFileSystemWatcher(this, filename, new FileSystemEventHandler(fileChangedOutsideHandler));
 
                         // Use the current tab for file handling
+                        tab.currentFile?.fileSystemWatcher?.Dispose();
                         tab.currentFile = fileframe;
                         tab.ImageKey = "icons8_Note_32.png";
 
@@ -212,9 +213,9 @@ namespace RalroZa
             //reset the list of recent files
             try
             {
+                recentFilesToolStripMenuItem.DropDownItems.Clear();
                 if (Properties.Settings.Default.Recentfiles.Count > 0)
                 {
-                    recentFilesToolStripMenuItem.DropDownItems.Clear();
                     foreach (string filename in Properties.Settings.Default.Recentfiles)
                     {
                         //add entry in the toolbar
@@ -315,7 +316,7 @@ namespace RalroZa
                 rtb.Select(0, rtb.TextLength); // Mono's SelectAll leaves the caret where it was, and SelectedRtf inserts there
                 string sanitizedRtf = Helpers.MonoSafeRtf(sanitizedRtb.Rtf, sanitizedRtb.Text);
                 rtb.SelectedRtf = sanitizedRtf.Remove(sanitizedRtf.Length - 6, 6); // remove the last \par! Otherwise textbox.Text.Lines doesn't work!
-                GetCurrentRichTextBox().DeselectAll();
+                rtb.DeselectAll();
             }
 
             //restore position
@@ -731,7 +732,7 @@ namespace RalroZa
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show("The file or folder could not be opened!" + Environment.NewLine + ex.InnerException);
+                            MessageBox.Show("The file or folder could not be opened!" + Environment.NewLine + ex.Message);
                         }
                     }
                 }

@@ -316,7 +316,7 @@ namespace RalroZa
 				}
 				catch
 				{
-					errorString = "• Final update steps failed!";
+					errorString += "• Final update steps failed!" + Environment.NewLine;
 				}
 				finally
 				{
@@ -383,7 +383,7 @@ namespace RalroZa
 					}
 					else
 					{
-						currentColorScheme = colorSchemes.First(x => x.Name.Equals(Properties.Settings.Default.Theme));
+						currentColorScheme = colorSchemes.FirstOrDefault(x => x.Name.Equals(Properties.Settings.Default.Theme)) ?? colorSchemes.First(x => x.Name.Equals("JNote 1.0")); // a theme that is no more takes the default
 					}
 
 					// Recent files
@@ -534,6 +534,7 @@ namespace RalroZa
 								}
 								doRenew = true;
 							}
+							form.Dispose();
 						}
 
 						if (doRenew)

@@ -136,7 +136,7 @@ namespace RalroZa
 
 		private void DiffForm_KeyUp(object sender, KeyEventArgs e)
 		{
-			if (e.Modifiers == Keys.Alt || e.Modifiers == Keys.Control)
+			if ((e.Modifiers == Keys.Alt || e.Modifiers == Keys.Control) && (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Menu)) // letting go of Ctrl+Alt, not a shortcut such as Alt+O
 			{
 				EnableChangelogging();
 			}
