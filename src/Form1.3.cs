@@ -205,10 +205,14 @@ namespace RalroZa
 
                 Bitmap bm = new Bitmap(OpenFileDialog1.FileName, true);
 
-                //----call GetReSizedImage to resize the image
-                bm = aa.GetReSizedImage(bm, (bm.Width / 6));
+                //----call GetReSizedImage to resize the image, and let go of the file
+                using (Bitmap loaded = bm)
+                {
+                    bm = aa.GetReSizedImage(loaded, (loaded.Width / 6));
+                }
                 //----calling ConvertToAscci ----------------
                 string strbm = aa.ConvertToAscii(bm);
+                bm.Dispose();
                 //----insert the whole result as a one text
                 //  so then we can eidt the text after and we can save it ------
                 GetCurrentRichTextBox().SelectedText = strbm;
@@ -619,6 +623,7 @@ namespace RalroZa
                 rtb.SelectedRtf = markedUpRtf.Remove(markedUpRtf.Length - 6, 6);
                 rtb.DeselectAll();
             }
+            WorkBox.Dispose();
 
             rtb.SelectionStart = ss;
 

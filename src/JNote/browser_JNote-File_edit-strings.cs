@@ -523,6 +523,7 @@ namespace RalroZa
             {
                 GetCurrentRichTextBox().SelectedText = drawingForm.result;
             }
+            drawingForm.Dispose();
         }
 
         #region Task dialogs ***************************************************************
@@ -932,7 +933,7 @@ namespace RalroZa
                             {
                                 int[] x = getTableSize(GetCurrentRichTextBox().GetFirstCharIndexFromLine(positionsFromSL));
                                 tableStart = x[0];
-                                tableEnd = x[1];
+                                tableEnd = x[1] + 1; // x[1] already ends one before the next line
 
                                 break;
                             }
