@@ -423,6 +423,12 @@ namespace RalroZa
 
 			void toogleUpdateMenuItem(string on_off)
 			{
+				if (this.InvokeRequired)
+				{
+					this.Invoke(new Action<string>(toogleUpdateMenuItem), on_off);
+					return;
+				}
+
 				if (on_off.ToLower() == "on")
 				{
 					this.updateCheckToolStripStatusLabel.Click -= busyHandler;
@@ -447,7 +453,7 @@ namespace RalroZa
 				if (updater.CheckForUpdates(currentVersion) == Updater.UpdaterCode.UpdateAvailable)
 				{
 					string headline = updater.GetHeadline(currentVersion) ?? "Updates are available.";
-					this.updateCheckToolStripStatusLabel.Text = "● " + headline;
+					this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● " + headline));
 
 					if (Settings.Default.AutoDownloadUpdates)
 					{
@@ -474,29 +480,29 @@ namespace RalroZa
 									break;
 								}
 
-								this.updateCheckToolStripStatusLabel.Text = "● Downloading update...";
+								this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● Downloading update..."));
 								Thread.Sleep(4000);
 
 								if (updater.DownloadUpdate() == Updater.UpdaterCode.DownloadSuccess)
 								{
-									this.updateCheckToolStripStatusLabel.Text = "● Restart to append update.";
+									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● Restart to append update."));
 									e.Result = "";
 									Settings.Default.UpdatePending = true;
 									Helpers.saveSettings();
 								}
 								else
 								{
-									this.updateCheckToolStripStatusLabel.Text = "● Download failed.";
-									this.updateCheckToolStripStatusLabel.ForeColor = Color.Red;
+									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● Download failed."));
+									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.ForeColor = Color.Red));
 									Thread.Sleep(5000);
-									this.updateCheckToolStripStatusLabel.Text = "● Retrying to update JNote shortly...";
-									this.updateCheckToolStripStatusLabel.ForeColor = Color.Green;
+									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● Retrying to update JNote shortly..."));
+									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.ForeColor = Color.Green));
 									Thread.Sleep(60000);
 								}
 							}
 							else
 							{
-								this.updateCheckToolStripStatusLabel.Text = "● Another JNote instance is currently updating...";
+								this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.Text = "● Another JNote instance is currently updating..."));
 								Thread.Sleep(5000);
 							}
 						}

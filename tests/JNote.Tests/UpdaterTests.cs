@@ -137,11 +137,13 @@ namespace RalroZa.Tests
             {
                 Settings.Default.UpdaterManifestLocation = standIn;
                 Form1 form = JNote.NewForm();
+                JNote.Call(form, "CreateHandle"); // the window of a running JNote, which the checker invokes on
                 ToolStripStatusLabel status = JNote.Field<ToolStripStatusLabel>(form, "updateCheckToolStripStatusLabel");
+                Thread ui = Thread.CurrentThread, writer = null;
+                status.TextChanged += (s, e) => writer = Thread.CurrentThread;
                 JNote.Field<BackgroundWorker>(form, "updateChecker").RunWorkerAsync();
-                // The checker lays the label out on its own thread: wait without drawing on this one meanwhile
-                Assert.True(SpinWait.SpinUntil(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.", 10000));
-                Thread.Sleep(500);
+                Until(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.");
+                Assert.Same(ui, writer);
             });
         }
 
