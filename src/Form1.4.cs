@@ -404,7 +404,7 @@ namespace RalroZa
 					{
 						this.updateCheckToolStripStatusLabel.Text = "● Restart pending.";
 					}
-
+					m.ReleaseMutex();
 				}
 				else
 				{
@@ -470,6 +470,7 @@ namespace RalroZa
 								{
 									e.Result = "RestartPending";
 									toogleUpdateMenuItem("on");
+									m.ReleaseMutex();
 									break;
 								}
 
@@ -477,6 +478,7 @@ namespace RalroZa
 								{
 									e.Result = "RunAdmin";
 									toogleUpdateMenuItem("on");
+									m.ReleaseMutex();
 									break;
 								}
 
@@ -499,6 +501,7 @@ namespace RalroZa
 									this.Invoke((MethodInvoker)(() => this.updateCheckToolStripStatusLabel.ForeColor = Color.Green));
 									Thread.Sleep(60000);
 								}
+								m.ReleaseMutex();
 							}
 							else
 							{
