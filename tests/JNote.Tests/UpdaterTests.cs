@@ -176,6 +176,17 @@ namespace RalroZa.Tests
             Updater updater = new Updater(manifest) { tempdir = Path.Combine(release, "temp") };
             Assert.Equal(Updater.UpdaterCode.DownloadFailed, updater.DownloadUpdate());
 
+            // A file name that leaves its folder: nothing is written outside JNote's
+            string name = Path.GetFileName(release) + ".txt", outside = Path.Combine(Path.GetDirectoryName(jnoteDir), name);
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), name), "new");
+            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>../" + name + "</file></release></manifest>");
+            updater.GetManifest(manifest);
+            Assert.Equal(Updater.UpdaterCode.DownloadFailed, updater.DownloadUpdate());
+            Assert.False(File.Exists(outside));
+            File.Delete(Path.Combine(Path.GetTempPath(), name));
+            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>rotation.txt</file></release></manifest>");
+            updater.GetManifest(manifest);
+
             File.WriteAllText(Path.Combine(release, "rotation.txt"), "new");
             string target = Path.Combine(jnoteDir, "rotation.txt");
             File.WriteAllText(target, "old");
@@ -188,6 +199,7 @@ namespace RalroZa.Tests
             finally
             {
                 File.Delete(target);
+                File.Delete(outside);
                 Directory.Delete(target + ".bak", true);
             }
 

@@ -104,6 +104,8 @@ namespace RalroZa
             }
             try
             {
+                if (files.Any(file => !Path.GetFullPath(Path.Combine(appdir, file)).StartsWith(appdir + Path.DirectorySeparatorChar)))
+                    return UpdaterCode.DownloadFailed; // a file name that leaves its folder (parent steps or a rooted path)
                 using (WebClient client = new WebClient())
                 {
                     foreach (string file in files)
