@@ -184,21 +184,28 @@ namespace RalroZa.Tests
             Assert.Equal(Updater.UpdaterCode.DownloadFailed, updater.DownloadUpdate());
             Assert.False(File.Exists(outside));
             File.Delete(Path.Combine(Path.GetTempPath(), name));
-            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>rotation.txt</file></release></manifest>");
-            updater.GetManifest(manifest);
 
+            // The rotation stops at the second file: the first one, already put aside, is put back
+            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>moved.txt</file><file>rotation.txt</file></release></manifest>");
+            updater.GetManifest(manifest);
+            File.WriteAllText(Path.Combine(release, "moved.txt"), "new");
             File.WriteAllText(Path.Combine(release, "rotation.txt"), "new");
-            string target = Path.Combine(jnoteDir, "rotation.txt");
+            string target = Path.Combine(jnoteDir, "rotation.txt"), moved = Path.Combine(jnoteDir, "moved.txt");
             File.WriteAllText(target, "old");
+            File.WriteAllText(moved, "old");
             Directory.CreateDirectory(target + ".bak");
             try
             {
                 Assert.Equal(Updater.UpdaterCode.UpdateFailedRotation, updater.DownloadUpdate());
                 Assert.Equal("old", File.ReadAllText(target));
+                Assert.Equal("old", File.ReadAllText(moved));
+                Assert.False(File.Exists(moved + ".bak"));
             }
             finally
             {
                 File.Delete(target);
+                File.Delete(moved);
+                File.Delete(moved + ".bak");
                 File.Delete(outside);
                 Directory.Delete(target + ".bak", true);
             }

@@ -116,6 +116,7 @@ namespace RalroZa
             {
                 return UpdaterCode.DownloadFailed;
             }
+            List<string> moved = new List<string>(); // what this run put aside as .bak, put back when the rotation fails
             try
             {
                 foreach (string file in files)
@@ -125,12 +126,25 @@ namespace RalroZa
                     {
                         File.Delete(target + ".bak");
                         File.Move(target, target + ".bak");
+                        moved.Add(target);
                     }
                     File.Copy(Path.Combine(tempdir, file), target);
                 }
             }
             catch
             {
+                try
+                {
+                    foreach (string target in moved)
+                    {
+                        File.Delete(target);
+                        File.Move(target + ".bak", target);
+                    }
+                }
+                catch
+                {
+                    return UpdaterCode.UpdateFailedRotation; // what cannot go back keeps its .bak
+                }
                 return UpdaterCode.UpdateFailedRotation;
             }
             return UpdaterCode.DownloadSuccess;
