@@ -137,11 +137,13 @@ namespace RalroZa.Tests
             {
                 Settings.Default.UpdaterManifestLocation = standIn;
                 Form1 form = JNote.NewForm();
+                JNote.Call(form, "CreateHandle"); // the window of a running JNote, which the checker invokes on
                 ToolStripStatusLabel status = JNote.Field<ToolStripStatusLabel>(form, "updateCheckToolStripStatusLabel");
+                Thread ui = Thread.CurrentThread, writer = null;
+                status.TextChanged += (s, e) => writer = Thread.CurrentThread;
                 JNote.Field<BackgroundWorker>(form, "updateChecker").RunWorkerAsync();
-                // The checker lays the label out on its own thread: wait without drawing on this one meanwhile
-                Assert.True(SpinWait.SpinUntil(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.", 10000));
-                Thread.Sleep(500);
+                Until(() => status.Text == "● JNote 1.5.1 is available: update checks from the status bar.");
+                Assert.Same(ui, writer);
             });
         }
 
@@ -174,18 +176,37 @@ namespace RalroZa.Tests
             Updater updater = new Updater(manifest) { tempdir = Path.Combine(release, "temp") };
             Assert.Equal(Updater.UpdaterCode.DownloadFailed, updater.DownloadUpdate());
 
+            // A file name that leaves its folder: nothing is written outside JNote's
+            string name = Path.GetFileName(release) + ".txt", outside = Path.Combine(Path.GetDirectoryName(jnoteDir), name);
+            File.WriteAllText(Path.Combine(Path.GetTempPath(), name), "new");
+            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>../" + name + "</file></release></manifest>");
+            updater.GetManifest(manifest);
+            Assert.Equal(Updater.UpdaterCode.DownloadFailed, updater.DownloadUpdate());
+            Assert.False(File.Exists(outside));
+            File.Delete(Path.Combine(Path.GetTempPath(), name));
+
+            // The rotation stops at the second file: the first one, already put aside, is put back
+            File.WriteAllText(manifest, "<manifest><release version='9.0'><file>moved.txt</file><file>rotation.txt</file></release></manifest>");
+            updater.GetManifest(manifest);
+            File.WriteAllText(Path.Combine(release, "moved.txt"), "new");
             File.WriteAllText(Path.Combine(release, "rotation.txt"), "new");
-            string target = Path.Combine(jnoteDir, "rotation.txt");
+            string target = Path.Combine(jnoteDir, "rotation.txt"), moved = Path.Combine(jnoteDir, "moved.txt");
             File.WriteAllText(target, "old");
+            File.WriteAllText(moved, "old");
             Directory.CreateDirectory(target + ".bak");
             try
             {
                 Assert.Equal(Updater.UpdaterCode.UpdateFailedRotation, updater.DownloadUpdate());
                 Assert.Equal("old", File.ReadAllText(target));
+                Assert.Equal("old", File.ReadAllText(moved));
+                Assert.False(File.Exists(moved + ".bak"));
             }
             finally
             {
                 File.Delete(target);
+                File.Delete(moved);
+                File.Delete(moved + ".bak");
+                File.Delete(outside);
                 Directory.Delete(target + ".bak", true);
             }
 
