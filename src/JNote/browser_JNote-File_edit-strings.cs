@@ -956,7 +956,7 @@ namespace RalroZa
 
             foreach (var line in currentRichTextBox.Lines)
             {
-                if ((line.Contains(headline)))
+                if ((line.Contains(headline)) && carrLine + 1 < currentRichTextBox.Lines.Length) // the last line has no line below it to underline it
                 {
                     int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(carrLine + 1);
                     currentRichTextBox.Select(lineStart, 3);

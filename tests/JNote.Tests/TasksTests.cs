@@ -147,6 +147,9 @@ namespace RalroZa.Tests
             JNote.Click(form, "eraseTasksToolStripMenuItem");
             JNote.Click(form, "taskArchiveToolStripMenuItem");
             Assert.Equal(before, rtb.Text);
+            rtb = Doc(form, Task + "\n\nPlan the Tasklist", 0);
+            JNote.Click(form, "taskBacklogToolStripMenuItem");
+            Assert.Equal("Plan the Tasklist\n\nTasklist\n========\n" + Task + "\n\n", rtb.Text);
         }
 
         [Fact]
