@@ -703,9 +703,9 @@ namespace RalroZa
 
 		private void taskOnHoldToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			bool originalwordwrapstate = this.GetCurrentRichTextBox().WordWrap;
 			try
 			{
-				bool originalwordwrapstate = this.GetCurrentRichTextBox().WordWrap;
 				this.GetCurrentRichTextBox().WordWrap = false;
 
 				int originalselectionStart = this.GetCurrentRichTextBox().SelectionStart;
@@ -769,15 +769,15 @@ namespace RalroZa
 					}
 
 
-					// Set back selection and wordwrap
+					// Set back selection
 					this.GetCurrentRichTextBox().SelectionStart = originalselectionStart;
-					this.GetCurrentRichTextBox().WordWrap = originalwordwrapstate;
 				}
 			}
 			catch
 			{
 				MessageBox.Show("Aw!", "Something went wrong. Could not put task on hold!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+			this.GetCurrentRichTextBox().WordWrap = originalwordwrapstate; // also after a line that is no task, or a failure
 
 
 		}
