@@ -694,6 +694,7 @@ namespace RalroZa
                 displayFollowupLastRun = expiredfollowups.ToList();
                 Form followupform = new FollowupForm(GetCurrentRichTextBox(), expiredfollowups, GetExpiredFollowups);
                 followupform.ShowDialog();
+                followupform.Dispose(); // a dialog shown with ShowDialog is not disposed by closing it
                 displayFollowupFormTimestamp = DateTime.Now;
             }
         }

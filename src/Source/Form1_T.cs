@@ -98,6 +98,7 @@ namespace RalroZa
 
                             addCommentToTask(sender, e, "Waiting for " + awaiting);
                         }
+                        awaitTaskSelectionForm.Dispose(); // a dialog shown with ShowDialog is not disposed by closing it
                     }
                     else
                     {
