@@ -59,7 +59,10 @@ namespace RalroZa
             DateTime oneHourLater = DateTime.Now.AddHours(1);
             oneHourLater = oneHourLater.AddMinutes(0);
 
+            bool wordWrap = textbox.WordWrap;
+            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
             int firstCharInLine = textbox.GetFirstCharIndexFromLine(followup.line);
+            textbox.WordWrap = wordWrap;
             if (isCultureAppended)
             {
                 textbox.Select(firstCharInLine + indexOfFollowup, indexOfClosingPranthesis + 1);
@@ -83,7 +86,10 @@ namespace RalroZa
             string followupSection = whatsThere.Substring(indexOfFollowup);
 
             int indexOfClosingPranthesis = Helpers.GetCorrespondingParenthesesIndex(followupSection, 0);
+            bool wordWrap = textbox.WordWrap;
+            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
             int firstCharInLine = textbox.GetFirstCharIndexFromLine(followup.line);
+            textbox.WordWrap = wordWrap;
             textbox.Select(firstCharInLine + indexOfFollowup, indexOfClosingPranthesis + 1);
             textbox.SelectedText = "";
         }

@@ -239,6 +239,13 @@ namespace RalroZa.Tests
             JNote.Call(form, "doCheckForExpiredFollowups");
             JNote.Call(form, "doCheckForExpiredFollowups");
             Assert.Equal(2, shown);
+            string wraps = string.Concat(Enumerable.Repeat("a line that wraps on screen ", 20));
+            rtb = Doc(form, wraps + "\nCall Ann (Follow-up at 01/05/2001 10:00) now\n" + Task + "\n  Follow-up: 01/05/2001 10:00\n", 0);
+            JNote.Click(form, "wordWrapToolStripMenuItem");
+            Assert.True(rtb.Handle != IntPtr.Zero && rtb.GetLineFromCharIndex(wraps.Length) > 0); // laid out as on screen: the first line wraps
+            JNote.OnNextDialog(d => { JNote.Field<Button>(d, "postponeButton").PerformClick(); JNote.Field<Button>(d, "removeButton").PerformClick(); });
+            JNote.Call(form, "doCheckForExpiredFollowups");
+            Assert.Equal(wraps + "\nCall Ann (Follow-up at " + DateTime.Now.AddHours(1).ToString("g") + ") now\n" + Task + "\n", rtb.Text);
         }
 
         [Fact]

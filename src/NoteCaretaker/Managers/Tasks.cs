@@ -536,11 +536,14 @@ namespace RalroZa
         public static List<TaskFollowup> GetAllFollowups(RichTextBox richTextBox)
         {
             List<TaskFollowup> followups = new List<TaskFollowup>();
+            bool wordWrap = richTextBox.WordWrap;
+            richTextBox.WordWrap = false; // the task blocks' line numbers count the document's lines, not the wrapped lines on screen
 
             foreach (int[] taskblock in GetAllTasksBlock(richTextBox))
             {
                 followups.AddRange(GetFollowupsInTaskblock(taskblock, richTextBox));
             }
+            richTextBox.WordWrap = wordWrap;
             return followups;
         }
 
@@ -548,7 +551,10 @@ namespace RalroZa
         {
             string origintextbox_line = textbox.Lines[followup.line];
             if (origintextbox_line.Trim() != followup.origin) { throw new IndexOutOfRangeException(); }
+            bool wordWrap = textbox.WordWrap;
+            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
             int firstIndexOfFollowup = textbox.GetFirstCharIndexFromLine(followup.line) + origintextbox_line.IndexOf(followupMarking);
+            textbox.WordWrap = wordWrap;
             int charsInFollowup = origintextbox_line.Substring(origintextbox_line.IndexOf(followupMarking)).Length;
             bool customcultureformat = false;
             if (followup.origin.EndsWith(")") && followup.origin.Contains("(")) { customcultureformat = true; }
@@ -568,8 +574,11 @@ namespace RalroZa
         public static void removeFollowup(ref RichTextBox textbox, TaskFollowup followup)
         {
             if (textbox.Lines[followup.line].Trim() != followup.origin) { throw new IndexOutOfRangeException(); }
+            bool wordWrap = textbox.WordWrap;
+            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
             int firstIndexOfLine = textbox.GetFirstCharIndexFromLine(followup.line);
             int lengthOfLine = textbox.Lines[textbox.GetLineFromCharIndex(firstIndexOfLine)].Length;
+            textbox.WordWrap = wordWrap;
             textbox.Select(firstIndexOfLine, lengthOfLine + 1);
             textbox.SelectedText = "";
         }
