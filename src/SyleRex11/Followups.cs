@@ -59,10 +59,7 @@ namespace RalroZa
             DateTime oneHourLater = DateTime.Now.AddHours(1);
             oneHourLater = oneHourLater.AddMinutes(0);
 
-            bool wordWrap = textbox.WordWrap;
-            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
-            int firstCharInLine = textbox.GetFirstCharIndexFromLine(followup.line);
-            textbox.WordWrap = wordWrap;
+            int firstCharInLine = textbox.Lines.Take(followup.line).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
             if (isCultureAppended)
             {
                 textbox.Select(firstCharInLine + indexOfFollowup, indexOfClosingPranthesis + 1);
@@ -86,10 +83,7 @@ namespace RalroZa
             string followupSection = whatsThere.Substring(indexOfFollowup);
 
             int indexOfClosingPranthesis = Helpers.GetCorrespondingParenthesesIndex(followupSection, 0);
-            bool wordWrap = textbox.WordWrap;
-            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
-            int firstCharInLine = textbox.GetFirstCharIndexFromLine(followup.line);
-            textbox.WordWrap = wordWrap;
+            int firstCharInLine = textbox.Lines.Take(followup.line).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
             textbox.Select(firstCharInLine + indexOfFollowup, indexOfClosingPranthesis + 1);
             textbox.SelectedText = "";
         }

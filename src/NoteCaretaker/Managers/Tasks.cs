@@ -551,10 +551,7 @@ namespace RalroZa
         {
             string origintextbox_line = textbox.Lines[followup.line];
             if (origintextbox_line.Trim() != followup.origin) { throw new IndexOutOfRangeException(); }
-            bool wordWrap = textbox.WordWrap;
-            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
-            int firstIndexOfFollowup = textbox.GetFirstCharIndexFromLine(followup.line) + origintextbox_line.IndexOf(followupMarking);
-            textbox.WordWrap = wordWrap;
+            int firstIndexOfFollowup = textbox.Lines.Take(followup.line).Sum(l => l.Length + 1) + origintextbox_line.IndexOf(followupMarking); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
             int charsInFollowup = origintextbox_line.Substring(origintextbox_line.IndexOf(followupMarking)).Length;
             bool customcultureformat = false;
             if (followup.origin.EndsWith(")") && followup.origin.Contains("(")) { customcultureformat = true; }
@@ -574,11 +571,8 @@ namespace RalroZa
         public static void removeFollowup(ref RichTextBox textbox, TaskFollowup followup)
         {
             if (textbox.Lines[followup.line].Trim() != followup.origin) { throw new IndexOutOfRangeException(); }
-            bool wordWrap = textbox.WordWrap;
-            textbox.WordWrap = false; // followup.line counts the document's lines, not the wrapped lines on screen
-            int firstIndexOfLine = textbox.GetFirstCharIndexFromLine(followup.line);
-            int lengthOfLine = textbox.Lines[textbox.GetLineFromCharIndex(firstIndexOfLine)].Length;
-            textbox.WordWrap = wordWrap;
+            int firstIndexOfLine = textbox.Lines.Take(followup.line).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine and GetLineFromCharIndex count wrapped lines on screen
+            int lengthOfLine = textbox.Lines[followup.line].Length;
             textbox.Select(firstIndexOfLine, lengthOfLine + 1);
             textbox.SelectedText = "";
         }
