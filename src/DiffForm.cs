@@ -57,31 +57,31 @@ namespace RalroZa
 
 		private LinkLabel changeloggingworkLinkLabel;
 
-		public DiffForm(string headline, string[] original, string[] current, revertMethodDelegate revertButton, saveMethodDelegate saveButton)
+		public DiffForm(string headline, string[] original, string[] current, revertMethodDelegate revertMethod, saveMethodDelegate saveMethod)
 		{
 			InitializeComponent();
 			descriptionHeadlineLabel.Text = headline ?? "";
-			List<DiffLine> list = new List<DiffLine>();
-			List<DiffLine> list2 = new List<DiffLine>();
-			revert = revertButton;
-			save = saveButton;
-			Differ.Diff(original, current, ref list, ref list2);
-			if (list2.Count > 0)
+			List<DiffLine> addedLines = new List<DiffLine>();
+			List<DiffLine> removedLines = new List<DiffLine>();
+			revert = revertMethod;
+			save = saveMethod;
+			Differ.Diff(original, current, ref addedLines, ref removedLines);
+			if (removedLines.Count > 0)
 			{
-				foreach (DiffLine item in list2)
+				foreach (DiffLine removedLine in removedLines)
 				{
-					ListViewItem value = new ListViewItem(item.line.ToString());
-					value.SubItems.Add(item.text);
-					removedLinesListView.Items.Add(value);
+					ListViewItem removedItem = new ListViewItem(removedLine.line.ToString());
+					removedItem.SubItems.Add(removedLine.text);
+					removedLinesListView.Items.Add(removedItem);
 				}
 			}
-			if (list.Count > 0)
+			if (addedLines.Count > 0)
 			{
-				foreach (DiffLine item2 in list)
+				foreach (DiffLine addedLine in addedLines)
 				{
-					ListViewItem value2 = new ListViewItem(item2.line.ToString());
-					value2.SubItems.Add(item2.text);
-					addedLinesListView.Items.Add(value2);
+					ListViewItem addedItem = new ListViewItem(addedLine.line.ToString());
+					addedItem.SubItems.Add(addedLine.text);
+					addedLinesListView.Items.Add(addedItem);
 				}
 			}
 			savebutton.Select();
@@ -171,18 +171,18 @@ namespace RalroZa
 
 		private void DiffForm_Resize(object sender, EventArgs e)
 		{
-			int val = 10;
-			int val2 = 30 + descriptionPanel.Height;
-			int val3 = 85;
-			int num = 20;
-			int num2 = base.ClientRectangle.Width / 2;
-			removedLinesListView.Location = new Point(val, val2);
-			removedLinesListView.Width = num2 - val;
-			removedLinesListView.Height = base.ClientRectangle.Height - (num + descriptionPanel.Height + val3);
-			addedLinesLabel.Location = new Point(num2 + 5, 76);
-			addedLinesListView.Location = new Point(num2 + 5, val2);
-			addedLinesListView.Width = base.ClientRectangle.Width - (num2 + 5 + val);
-			addedLinesListView.Height = base.ClientRectangle.Height - (num + descriptionPanel.Height + val3);
+			int sideMargin = 10;
+			int listTop = 30 + descriptionPanel.Height;
+			int bottomSpace = 85;
+			int verticalPadding = 20;
+			int halfWidth = ClientRectangle.Width / 2;
+			removedLinesListView.Location = new Point(sideMargin, listTop);
+			removedLinesListView.Width = halfWidth - sideMargin;
+			removedLinesListView.Height = ClientRectangle.Height - (verticalPadding + descriptionPanel.Height + bottomSpace);
+			addedLinesLabel.Location = new Point(halfWidth + 5, 76);
+			addedLinesListView.Location = new Point(halfWidth + 5, listTop);
+			addedLinesListView.Width = ClientRectangle.Width - (halfWidth + 5 + sideMargin);
+			addedLinesListView.Height = ClientRectangle.Height - (verticalPadding + descriptionPanel.Height + bottomSpace);
 		}
 
 		private void removedLinesListView_Resize(object sender, EventArgs e)
