@@ -22,10 +22,10 @@ namespace RalroZa
 
             int iselectionstart = richTextBox.SelectionStart;
 
-            int progressbarlinenumber = richTextBox.GetLineFromCharIndex(taskblock[0]);
+            int headerLine = richTextBox.GetLineFromCharIndex(taskblock[0]);
             int endoftaskblockline = richTextBox.GetLineFromCharIndex(taskblock[1]);
 
-            for (int iLine = progressbarlinenumber; iLine <= richTextBox.GetLineFromCharIndex(taskblock[1]); iLine++)
+            for (int iLine = headerLine; iLine <= richTextBox.GetLineFromCharIndex(taskblock[1]); iLine++)
             {
                 if (richTextBox.Lines[iLine].Trim().Contains(followupMarking))
                 {
@@ -41,9 +41,9 @@ namespace RalroZa
         public static List<TaskFollowup> GetFollowupsInTaskblock(int[] taskblock, RichTextBox richTextBox)
         {
             List<TaskFollowup> followups = new List<TaskFollowup>();
-            int progressbarlinenumber = richTextBox.GetLineFromCharIndex(taskblock[0]);
+            int headerLine = richTextBox.GetLineFromCharIndex(taskblock[0]);
 
-            for (int iLine = progressbarlinenumber; iLine <= richTextBox.GetLineFromCharIndex(taskblock[1]); iLine++)
+            for (int iLine = headerLine; iLine <= richTextBox.GetLineFromCharIndex(taskblock[1]); iLine++)
             {
                 string line = richTextBox.Lines[iLine].Trim();
                 if (line.Contains(followupMarking))
@@ -124,7 +124,7 @@ namespace RalroZa
                 string indent = "";
                 if (indentOfTaskheader < 0)
                 {
-                    indent = Helpers.charFactory(Convert.ToChar(32), indentOfTaskheader);
+                    indent = Helpers.charFactory(' ', indentOfTaskheader);
                 }
                 else
                 {
@@ -142,19 +142,19 @@ namespace RalroZa
         {
             int iSelectionStart = richTextBox.SelectionStart;
 
-            int progressbarlinenumber = Tasks.locateTaskProgressbar(taskblock, ref richTextBox);
-            int firstcharindexofprogressbar = Tasks.locateResponsibles(taskblock, ref richTextBox);
+            int progressbarCharIndex = Tasks.locateTaskProgressbar(taskblock, ref richTextBox);
+            int responsiblesLine = Tasks.locateResponsibles(taskblock, ref richTextBox);
 
-            if (firstcharindexofprogressbar > 0)
+            if (responsiblesLine > 0)
             {//place reminder after the responsibles line, of the task
-                richTextBox.SelectionStart = richTextBox.GetFirstCharIndexFromLine(firstcharindexofprogressbar);
+                richTextBox.SelectionStart = richTextBox.GetFirstCharIndexFromLine(responsiblesLine);
                 richTextBox.SelectionStart = Lookup.getCurrentLineEndingIndex(richTextBox);
                 richTextBox.SelectedText = "" + Environment.NewLine;//simulates pressing return. |title\n|\n▬_____0_%____________________| => |title\n\n|▬_____0_%____________________|
                 InsertTheReminderAtCurrentLine(ref richTextBox, reminderString);
             }
-            else if (progressbarlinenumber > 0)
+            else if (progressbarCharIndex > 0)
             {//place reminder after progressbar, of the task.
-                richTextBox.SelectionStart = progressbarlinenumber;
+                richTextBox.SelectionStart = progressbarCharIndex;
                 richTextBox.SelectionStart = Lookup.getCurrentLineEndingIndex(richTextBox);
                 richTextBox.SelectedText = "" + Environment.NewLine;//simulates pressing return. |title\n|▬_____0_%____________________| => |title\n\n|▬_____0_%____________________|
                 InsertTheReminderAtCurrentLine(ref richTextBox, reminderString);
@@ -174,10 +174,10 @@ namespace RalroZa
 
             int iselectionstart = richTextBox.SelectionStart;
 
-            int progressbarlinenumber = richTextBox.GetLineFromCharIndex(taskblock[0]);
+            int headerLine = richTextBox.GetLineFromCharIndex(taskblock[0]);
             try
             {
-                int progressbarcharindex = richTextBox.GetFirstCharIndexFromLine(progressbarlinenumber + 1);
+                int progressbarcharindex = richTextBox.GetFirstCharIndexFromLine(headerLine + 1);
                 richTextBox.SelectionStart = progressbarcharindex;
                 if (Tasks.isProgressbar(ref richTextBox)) { iOutPut = progressbarcharindex; }
             }
@@ -196,14 +196,14 @@ namespace RalroZa
             try
             {
                 string lineAtCursor = richTextBox.Lines[iLine].Trim();
-                int c9608 = lineAtCursor.Count(x => x == (char)9608);
-                if (c9608 == 2)
+                int blockCharCount = lineAtCursor.Count(x => x == '█');
+                if (blockCharCount == 2)
                 {
-                    int c9618 = lineAtCursor.Count(x => x == (char)9618);
-                    if (c9618 > 20)
+                    int shadeCharCount = lineAtCursor.Count(x => x == '▒');
+                    if (shadeCharCount > 20)
                     {
-                        int cpercentsigns = lineAtCursor.Count(x => x == '%');
-                        if (cpercentsigns == 1) { return true; }
+                        int percentSignCount = lineAtCursor.Count(x => x == '%');
+                        if (percentSignCount == 1) { return true; }
                     }
                 }
                 return false;
@@ -217,10 +217,10 @@ namespace RalroZa
         public static void insertProgressbar(ref System.Windows.Forms.RichTextBox richTextBox, int customIndent = 0)
         {
             int currentline = richTextBox.GetLineFromCharIndex(richTextBox.GetFirstCharIndexOfCurrentLine());
-            int charsafterprogressbarinlinetoappothe = 0;
+            int currentLineLength = 0;
             if (richTextBox.Lines.Length != 0 && richTextBox.Lines[currentline] != null)
             {
-                charsafterprogressbarinlinetoappothe = richTextBox.Lines[currentline].Length;
+                currentLineLength = richTextBox.Lines[currentline].Length;
             }
             string indent = "";
             if (richTextBox.Lines.Length != 0)
@@ -229,12 +229,12 @@ namespace RalroZa
                 int indentofheader = customIndent + (headerline.Length - headerline.TrimStart().Length);
                 if (indentofheader > 0)
                 {
-                    indent = Helpers.charFactory(Convert.ToChar(32), indentofheader);
+                    indent = Helpers.charFactory(' ', indentofheader);
                 }
             }
-            if (charsafterprogressbarinlinetoappothe > 0)
+            if (currentLineLength > 0)
             {
-                richTextBox.SelectionStart = richTextBox.GetFirstCharIndexOfCurrentLine() + charsafterprogressbarinlinetoappothe;
+                richTextBox.SelectionStart = richTextBox.GetFirstCharIndexOfCurrentLine() + currentLineLength;
                 richTextBox.SelectedText = Environment.NewLine;
             }
             richTextBox.SelectionStart = richTextBox.GetFirstCharIndexOfCurrentLine();
@@ -502,9 +502,9 @@ namespace RalroZa
                         string responsibles = "Not present";
                         string awaitingRow = "Not present";
                         int locatedProgressbar = Tasks.locateTaskProgressbar(taskblock, ref richTextBox);
-                        int locateResponsibles = Tasks.locateResponsibles(taskblock, ref richTextBox);
+                        int locatedResponsibles = Tasks.locateResponsibles(taskblock, ref richTextBox);
                         int locatedWaitingOn = Tasks.locateLastAwaitingLine(taskblock, ref richTextBox);
-                        if (locateResponsibles > 0) { responsibles = richTextBox.Lines[locateResponsibles].Trim(); }
+                        if (locatedResponsibles > 0) { responsibles = richTextBox.Lines[locatedResponsibles].Trim(); }
                         if (locatedProgressbar > 0) { progress = Tasks.getProcessbarPercentage(richTextBox, richTextBox.GetLineFromCharIndex(locatedProgressbar)).ToString() + " %"; }
                         if (locatedWaitingOn > 0) { awaitingRow = richTextBox.Lines[locatedWaitingOn].Trim(); }
 
