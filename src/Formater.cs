@@ -19,11 +19,11 @@ namespace RalroZa
         public static void CreateTitle(ref RichTextBox rtb)
         {
             Console.WriteLine("titleClick() says hi");
-            int lineFromCharIndex = rtb.GetLineFromCharIndex(rtb.SelectionStart);
+            int currentLine = rtb.GetLineFromCharIndex(rtb.SelectionStart);
             int lineLength = 0;
             if (rtb.Lines.Length != 0)
             {
-                lineLength = rtb.Lines[lineFromCharIndex].Length;
+                lineLength = rtb.Lines[currentLine].Length;
             }
             if (lineLength > 0)
             {
@@ -31,8 +31,7 @@ namespace RalroZa
                 rtb.Select(rtb.GetFirstCharIndexOfCurrentLine(), lineLength);
                 string selectedText = rtb.SelectedText;
                 rtb.SelectedText = "+" + Helpers.charFactory('-', lineLength + 4) + "+" + Environment.NewLine + "|  " + selectedText + "  |" + Environment.NewLine + "+" + Helpers.charFactory('-', lineLength + 4) + "+" + Environment.NewLine;
-                int firstCharIndexFromLine = rtb.GetFirstCharIndexFromLine(lineFromCharIndex + 3);
-                rtb.SelectionStart = firstCharIndexFromLine;
+                rtb.SelectionStart = rtb.GetFirstCharIndexFromLine(currentLine + 3);
                 return;
             }
             MessageBox.Show("You have to type something first, before you can create a title.", "Nothing to do", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -40,26 +39,26 @@ namespace RalroZa
 
         public static void SetSelectionTab(ref RichTextBox rtb)
         {
-            List<int> list = new List<int>();
+            List<int> tabStops = new List<int>();
             for (int i = 0; i < 960; i += 32)
             {
-                list.Add(i);
+                tabStops.Add(i);
             }
-            rtb.SelectionTabs = list.ToArray();
+            rtb.SelectionTabs = tabStops.ToArray();
         }
 
         public static void SortLines(ref RichTextBox rtb, bool ascending = true)
         {
-            List<string> list = Lookup.GetSelectedLinesContent(rtb);
+            List<string> lines = Lookup.GetSelectedLinesContent(rtb);
             if (ascending)
             {
-                list = list.OrderBy((string line) => line).ToList<string>();
+                lines = lines.OrderBy(line => line).ToList();
             }
             else
             {
-                list = list.OrderByDescending((string line) => line).ToList<string>();
+                lines = lines.OrderByDescending(line => line).ToList();
             }
-            rtb.SelectedText = string.Join("\n", list);
+            rtb.SelectedText = string.Join("\n", lines);
         }
 
         public static void InsertBullet(ref RichTextBox rtb)
@@ -81,8 +80,8 @@ namespace RalroZa
             int number = 1;
             try
             {
-                int lineFromCharIndex = rtb.Text.Substring(0, rtb.GetFirstCharIndexOfCurrentLine()).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
-                string previousLine = rtb.Lines[lineFromCharIndex - 1];
+                int fileLine = rtb.Text.Substring(0, rtb.GetFirstCharIndexOfCurrentLine()).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
+                string previousLine = rtb.Lines[fileLine - 1];
                 Regex regex = new Regex(@"^\s*\d+\.");
                 Match match = regex.Match(previousLine);
                 if (match.Success)
@@ -104,16 +103,16 @@ namespace RalroZa
 
         public static void SortSelectedRandomly(ref RichTextBox rtb)
         {
-            List<string> list = Lookup.GetSelectedLinesContent(rtb);
+            List<string> lines = Lookup.GetSelectedLinesContent(rtb);
             Random random = new Random();
-            for (int i = list.Count; i > 1; i--)
+            for (int i = lines.Count; i > 1; i--)
             {
                 int index = random.Next(i);
-                string value = list[index];
-                list[index] = list[i - 1];
-                list[i - 1] = value;
+                string line = lines[index];
+                lines[index] = lines[i - 1];
+                lines[i - 1] = line;
             }
-            rtb.SelectedText = string.Join("\n", list);
+            rtb.SelectedText = string.Join("\n", lines);
         }
     }
 }

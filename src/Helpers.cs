@@ -170,7 +170,7 @@ namespace RalroZa
             for (n = 0; n < taster; n += 2)
                 if (buffer[n] == 0)
                     count++;
-            if (((double)(int)count) / taster > threshold)
+            if ((double)count / taster > threshold)
             {
                 text = Encoding.BigEndianUnicode.GetString(buffer);
                 return Encoding.BigEndianUnicode;
@@ -179,7 +179,7 @@ namespace RalroZa
             count = 0;
             for (n = 1; n < taster; n += 2)
                 if (buffer[n] == 0) count++;
-            if (((double)(int)count) / taster > threshold)
+            if ((double)count / taster > threshold)
             {
                 text = Encoding.Unicode.GetString(buffer);
                 return Encoding.Unicode;
@@ -327,9 +327,9 @@ namespace RalroZa
 
         public static string Reverse(string s)
         {
-            char[] array = s.ToCharArray();
-            Array.Reverse(array);
-            return new string(array);
+            char[] chars = s.ToCharArray();
+            Array.Reverse(chars);
+            return new string(chars);
         }
     }
 }

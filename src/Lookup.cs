@@ -16,15 +16,15 @@ namespace RalroZa {
             if (richTextBox.Text[richTextBox.SelectionStart] == ' ') {
                 return string.Empty;
             }
-            int firstCharIndexOfCurrentLine = richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1; // the file's line: GetFirstCharIndexOfCurrentLine and GetLineFromCharIndex count wrapped lines on screen
-            int lineFromCharIndex = richTextBox.Text.Substring(0, firstCharIndexOfCurrentLine).Count(c => c == '\n');
-            int caretOffset = richTextBox.SelectionStart - firstCharIndexOfCurrentLine;
-            string line = richTextBox.Lines[lineFromCharIndex];
+            int lineStart = richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1; // the file's line: GetFirstCharIndexOfCurrentLine and GetLineFromCharIndex count wrapped lines on screen
+            int fileLine = richTextBox.Text.Substring(0, lineStart).Count(c => c == '\n');
+            int caretOffset = richTextBox.SelectionStart - lineStart;
+            string line = richTextBox.Lines[fileLine];
             int wordEnd = line.IndexOf(' ', caretOffset);
             if (wordEnd == -1) {
                 wordEnd = line.Length;
             }
-            string reversedLine = new string(line.ToCharArray().Reverse<char>().ToArray<char>());
+            string reversedLine = new string(line.ToCharArray().Reverse().ToArray());
             int reversedWordStart = reversedLine.IndexOf(' ', line.Length - wordEnd);
             if (reversedWordStart == -1) {
                 reversedWordStart = reversedLine.Length;
@@ -36,8 +36,8 @@ namespace RalroZa {
         public static int getCurrentLineEndingIndex(RichTextBox richTextBox) {
             try
             {
-                int lineFromCharIndex = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
-                int length = richTextBox.Lines[lineFromCharIndex].Length;
+                int fileLine = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
+                int length = richTextBox.Lines[fileLine].Length;
                 return richTextBox.Text.Substring(0, richTextBox.SelectionStart).LastIndexOf('\n') + 1 + length;
             } catch
             {
@@ -49,8 +49,8 @@ namespace RalroZa {
             try
             {
                 int firstCharIndexOfCurrentLine = richTextBox.GetFirstCharIndexOfCurrentLine();
-                int lineFromCharIndex = richTextBox.Text.Substring(0, firstCharIndexOfCurrentLine).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
-                return Lookup.getLineIndent(richTextBox, lineFromCharIndex);
+                int fileLine = richTextBox.Text.Substring(0, firstCharIndexOfCurrentLine).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
+                return Lookup.getLineIndent(richTextBox, fileLine);
             }  catch
             {
                 return 0;
@@ -61,7 +61,7 @@ namespace RalroZa {
             try
             {
                 int length = richTextBox.Lines[line].Length;
-                int trimmedLength = richTextBox.Lines[line].TrimStart(Array.Empty<char>()).Length;
+                int trimmedLength = richTextBox.Lines[line].TrimStart().Length;
                 return length - trimmedLength;
             } catch
             {
@@ -70,15 +70,9 @@ namespace RalroZa {
         }
 
         public static string GetDocumentTitle(RichTextBox richTextBox) {
-            Func<string, bool> isTitleSide = delegate (string line)
-            {
-                return line.Length > 2 && line.StartsWith("| ") && line.EndsWith(" |");
-            };
+            Func<string, bool> isTitleSide = line => line.Length > 2 && line.StartsWith("| ") && line.EndsWith(" |");
 
-            Func<string, bool> isTitleTopOrBottom = delegate (string line)
-            {
-                return line.StartsWith("+-") && line.EndsWith("-+");
-            };
+            Func<string, bool> isTitleTopOrBottom = line => line.StartsWith("+-") && line.EndsWith("-+");
 
             string title = string.Empty;
             using (IEnumerator<string> enumerator = richTextBox.Lines.Take(20).GetEnumerator()) {
@@ -89,10 +83,7 @@ namespace RalroZa {
                             if (!isTitleSide(trimmedLine)) {
                                 break;
                             }
-                            if (trimmedLine.Count(delegate (char x)
-                {
-                    return char.IsLetterOrDigit(x);
-                    }) > 2) {
+                            if (trimmedLine.Count(char.IsLetterOrDigit) > 2) {
                                 trimmedLine = trimmedLine.Remove(trimmedLine.IndexOf("|"), 1);
                                 trimmedLine = trimmedLine.Remove(trimmedLine.LastIndexOf("|"), 1);
                                 trimmedLine = trimmedLine.Trim();
@@ -107,15 +98,15 @@ namespace RalroZa {
 
         public static int[] getSelectedLines(RichTextBox richTextBox) {
             List<int> result = new List<int>();
-            int lineFromCharIndex = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line where the selection starts (GetLineFromCharIndex counts wrapped lines on screen; Mono's current line is the one the selection ends in)
+            int fileLine = richTextBox.Text.Substring(0, richTextBox.SelectionStart).Count(c => c == '\n'); // the file's line where the selection starts (GetLineFromCharIndex counts wrapped lines on screen; Mono's current line is the one the selection ends in)
             int lineCount = richTextBox.SelectedText.Split(new char[]
                 {
                 '\n'
-                }).Count<string>();
+                }).Count();
             if (richTextBox.SelectedText.EndsWith("\n")) {
                 lineCount--;
             }
-            for (int i = lineFromCharIndex; i < lineFromCharIndex + lineCount; i++) {
+            for (int i = fileLine; i < fileLine + lineCount; i++) {
                 result.Add(i);
             }
             return result.ToArray();
@@ -127,17 +118,17 @@ namespace RalroZa {
             foreach (int line in selectedLines) {
                 totalLength += rtb.Lines[line].Length + 1;
             }
-            int firstCharIndexFromLine = rtb.Lines.Take(selectedLines[0]).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
-            rtb.Select(firstCharIndexFromLine, totalLength);
-            List<string> list = rtb.SelectedText.Split(new string[]
+            int firstLineStart = rtb.Lines.Take(selectedLines[0]).Sum(l => l.Length + 1); // the file's line: GetFirstCharIndexFromLine counts wrapped lines on screen
+            rtb.Select(firstLineStart, totalLength);
+            List<string> lines = rtb.SelectedText.Split(new string[]
                 {
                 "\n"
-                }, StringSplitOptions.None).ToList<string>();
-            if (list[list.Count - 1].Length == 0) {
-                rtb.Select(firstCharIndexFromLine, totalLength - (list[list.Count - 1].Length + 1));
-                list.RemoveAt(list.Count - 1);
+                }, StringSplitOptions.None).ToList();
+            if (lines[lines.Count - 1].Length == 0) {
+                rtb.Select(firstLineStart, totalLength - (lines[lines.Count - 1].Length + 1));
+                lines.RemoveAt(lines.Count - 1);
             }
-            return list;
+            return lines;
         }
     }
 }
