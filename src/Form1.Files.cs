@@ -35,12 +35,12 @@ namespace RalroZa
                         JNoteFileChangedOutside fileChangedOutsideUserControl = new JNoteFileChangedOutside();
                         fileChangedOutsideUserControl.Dock = DockStyle.Fill;
                         string docTitle = Lookup.GetDocumentTitle(currentRtb);
-                        string filename = (string.IsNullOrEmpty(docTitle) ? e.Name ?? "" : docTitle ?? "");
+                        string displayName = string.IsNullOrEmpty(docTitle) ? e.Name : docTitle;
 
                         fileChangedOutsideUserControl.completeFilePathLabel.Text = "Complete filepath: " + e.FullPath;
 
                         jnotediag.Text = "File change detected";
-                        jnotediag.descriptionHeadlineLabel.Text = filename + " has been changed";
+                        jnotediag.descriptionHeadlineLabel.Text = displayName + " has been changed";
                         jnotediag.OnlyHeadline(null, null);
                         jnotediag.iconLabel.Text = "i";
 
@@ -136,8 +136,8 @@ namespace RalroZa
                     disableCoop(tab);
 
                     // Open file
-                    string iso = "";
-                    Encoding enc = Helpers.DetectTextEncoding(filename, out iso, 0);
+                    string fileText;
+                    Encoding enc = Helpers.DetectTextEncoding(filename, out fileText, 0);
                     if (enc == null)
                     {
                         throw new FormatException();
@@ -146,14 +146,12 @@ namespace RalroZa
                     {
                         RichTextBox tempRtb = new RichTextBox();
                         tempRtb.Multiline = true;
-                        tempRtb.Text = iso;
-
-                        Encoding encoding = enc;
+                        tempRtb.Text = fileText;
 
                         FileFrame fileframe = new FileFrame();
                         fileframe.filename = filename;
                         fileframe.displayname = filename;
-                        fileframe.encoding = encoding;
+                        fileframe.encoding = enc;
                         fileframe.frameType = FileFrameType.File;
                         fileframe.initialLines = tempRtb.Lines;
                         fileframe.fileSystemWatcher = GetFileSystemWatcher(this, filename, new FileSystemEventHandler(fileChangedOutsideHandler));
@@ -441,7 +439,7 @@ namespace RalroZa
             {
                 if (ff.filename != null && ff.encoding != null)
                 {
-                    bool timeoutbreaker = false;
+                    bool saved = false;
                     tab.cooperativeFileSystemWatcher.EnableRaisingEvents = false;
                     for (int tries = 1; tries < 10; tries++)
                     {
@@ -462,7 +460,7 @@ namespace RalroZa
                                 false))
                             {
                                 contentChangedReset(ff);
-                                timeoutbreaker = true;
+                                saved = true;
                                 break;
                             }
                         }
@@ -473,7 +471,7 @@ namespace RalroZa
                     }
                     tab.cooperativeFileSystemWatcher.EnableRaisingEvents = true;
 
-                    if (!timeoutbreaker)
+                    if (!saved)
                     {
                         MessageBox.Show("Could not get the file lock! Thereby changes could not be saved." + Environment.NewLine + "You may not have the appropriate access rights to the file." + Environment.NewLine + "Windows Defender or another safety mechanism may also prevent JNote from saving.",
                             "Failed to save",
@@ -672,19 +670,19 @@ namespace RalroZa
                                 GetCurrentTab().forwardFileframes.Clear();
 
                                 // Load the next file in the tab without messing it up
-                                int m_debounce = 10;
-                                while (m_debounce > 0)
+                                int retries = 10;
+                                while (retries > 0)
                                 {
                                     try
                                     {
                                         openFile(path);
                                         doMarkup(false, true, true, true, true, true, true, true);
-                                        m_debounce = 0;
+                                        retries = 0;
                                     }
                                     catch
                                     {
-                                        System.Threading.Thread.Sleep(m_debounce * 100);
-                                        m_debounce--;
+                                        System.Threading.Thread.Sleep(retries * 100);
+                                        retries--;
                                     }
                                 }
 

@@ -58,7 +58,7 @@ namespace RalroZa
 
             int TabCount = tabControl.TabCount;
 
-            string si = string.Concat(new object[]
+            string systemInfo = string.Concat(new object[]
             {
                 "System information",
                 Environment.NewLine,
@@ -99,7 +99,7 @@ namespace RalroZa
                 "Days intil christmas: ",
                 days.Days
             });
-            GetCurrentRichTextBox().Text = GetCurrentRichTextBox().Text.Replace("{JNOTE SYSTEMINFO}", si);
+            GetCurrentRichTextBox().Text = GetCurrentRichTextBox().Text.Replace("{JNOTE SYSTEMINFO}", systemInfo);
             
             GetCurrentFile().initialLines = GetCurrentRichTextBox().Lines;
 
@@ -128,7 +128,6 @@ namespace RalroZa
             }
             
             RichTextBox rtb = GetCurrentRichTextBox();
-            FileFrame currentfile = GetCurrentFile();
             
 
             if (GetCurrentTab().previousFileframes.Count > 0)
@@ -185,7 +184,6 @@ namespace RalroZa
             }
 
             RichTextBox rtb = GetCurrentRichTextBox();
-            FileFrame currentfile = GetCurrentFile();
             
             if (GetCurrentTab().forwardFileframes.Count > 0)
             {
@@ -244,10 +242,10 @@ namespace RalroZa
                     return;
                 }
                 int size = 20;
-                string size2 = at.comboBox1.Text.ToLower();
-                if (size2 != null)
+                string sizeName = at.comboBox1.Text.ToLower();
+                if (sizeName != null)
                 {
-                    switch (size2)
+                    switch (sizeName)
                     {
                         case "tiny":
                             size = 3;
@@ -384,7 +382,7 @@ namespace RalroZa
                 return;
             }
 
-            quickSaveToolStripMenuItem_Click(sender, e, (string[])null, true);
+            quickSaveToolStripMenuItem_Click(sender, e, null, true);
 
         }
 

@@ -475,11 +475,11 @@ namespace RalroZa
 						// Disable raising events so events will not pop up multiple times
 						iTab.currentFile.fileSystemWatcher.EnableRaisingEvents = false;
 
-						RichTextBox richTextBox1 = GetCurrentRichTextBoxFromTab(iTab);
+						RichTextBox currentRtb = GetCurrentRichTextBoxFromTab(iTab);
 						FileFrame currentFrame = GetCurrentFileFromTab(iTab);
 						bool doRenew = false;
 
-						if (Enumerable.SequenceEqual(richTextBox1.Lines, currentFrame.initialLines))
+						if (Enumerable.SequenceEqual(currentRtb.Lines, currentFrame.initialLines))
 						{
 							doRenew = true;
 						}
@@ -487,28 +487,28 @@ namespace RalroZa
 						{
 							// Open filechanged dialog
 							JNoteDialog form = new JNoteDialog();
-							JNoteFileChangedOutside form2 = new JNoteFileChangedOutside();
-							form2.Dock = DockStyle.Fill;
-							var dispDocTitle = Lookup.GetDocumentTitle(richTextBox1);
+							JNoteFileChangedOutside fileChangedOutsideUserControl = new JNoteFileChangedOutside();
+							fileChangedOutsideUserControl.Dock = DockStyle.Fill;
+							var dispDocTitle = Lookup.GetDocumentTitle(currentRtb);
 							var displayString = (String.IsNullOrEmpty(dispDocTitle)) ? fileEventArgs.Name : dispDocTitle;
-							form2.completeFilePathLabel.Text = "Complete filepath: " + fileEventArgs.FullPath;
+							fileChangedOutsideUserControl.completeFilePathLabel.Text = "Complete filepath: " + fileEventArgs.FullPath;
 							form.Text = "File change detected";
 							form.descriptionHeadlineLabel.Text = displayString + " has been changed";
 							form.OnlyHeadline(null, null);
 							form.iconLabel.Text = "i";
-							form.MinimumSize = form2.MinimumSize + new Size(0, form.descriptionPanel.Size.Height + 30);
-							form.Size = form2.Size + new Size(0, form.descriptionPanel.Size.Height + 30);
-							form.panelForUserControl.Controls.Add(form2);
+							form.MinimumSize = fileChangedOutsideUserControl.MinimumSize + new Size(0, form.descriptionPanel.Size.Height + 30);
+							form.Size = fileChangedOutsideUserControl.Size + new Size(0, form.descriptionPanel.Size.Height + 30);
+							form.panelForUserControl.Controls.Add(fileChangedOutsideUserControl);
 							DialogResult result = form.ShowDialog(); // Blocking code begins here until user has chosen
 
 							// Reload tab and renew document frame
 							if (result == DialogResult.OK)
 							{
 								// If user wants to show a simple diff. We'll log all changed lines and show them in a textbox
-								if (form2.openDiffdialogcheckbox.Checked)
+								if (fileChangedOutsideUserControl.openDiffdialogcheckbox.Checked)
 								{
 									List<DiffLine> leftMarks = new List<DiffLine>(), rightMarks = new List<DiffLine>();
-									Differ.Diff(currentFrame.initialLines, richTextBox1.Lines, ref leftMarks, ref rightMarks);
+									Differ.Diff(currentFrame.initialLines, currentRtb.Lines, ref leftMarks, ref rightMarks);
 									VerySimpleDiffForm diffForm = new VerySimpleDiffForm();
 									if (leftMarks.Count > 0)
 									{
@@ -539,7 +539,7 @@ namespace RalroZa
 
 						if (doRenew)
 						{
-							reloadfile(sender, null, currentFrame, iTab, richTextBox1, true);
+							reloadfile(sender, null, currentFrame, iTab, currentRtb, true);
 							InitiateSyncTimeout(iTab);
 						}
 
