@@ -601,7 +601,7 @@ namespace RalroZa
 
             currentRichTextBox.DeselectAll();
 
-            int[] block = isAnything(currentRichTextBox);
+            int[] block = getTableOrTaskBlock(currentRichTextBox);
 
             if (block[1] > 0)
             {

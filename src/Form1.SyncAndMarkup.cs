@@ -36,9 +36,9 @@ namespace RalroZa
                                 abortedTextChangedevent = true;
                             }
                             int selectionstart = GetCurrentRichTextBoxFromTab(tabpage).SelectionStart;
-                            string encodingtext = "";
-                            Helpers.DetectTextEncoding(e.FullPath, out encodingtext, 0);
-                            GetCurrentRichTextBoxFromTab(tabpage).Text = encodingtext;
+                            string fileText = "";
+                            Helpers.DetectTextEncoding(e.FullPath, out fileText, 0);
+                            GetCurrentRichTextBoxFromTab(tabpage).Text = fileText;
                             GetCurrentRichTextBoxFromTab(tabpage).Lines = GetCurrentRichTextBoxFromTab(tabpage).Lines; // Mono's Lines setter drops a last empty line
                             if (selectionstart <= GetCurrentRichTextBoxFromTab(tabpage).TextLength)
                             {
@@ -219,7 +219,7 @@ namespace RalroZa
             }
         }
 
-        private int[] isAnything(RichTextBox richTextBox)
+        private int[] getTableOrTaskBlock(RichTextBox richTextBox)
         {
             int[] tableSize = getTableSize(richTextBox.SelectionStart);
             if (tableSize[1] > 0)
@@ -385,16 +385,16 @@ namespace RalroZa
             List<ToolStripMenuItem> pplist = new List<ToolStripMenuItem>();
             foreach (FileFrame item in GetCurrentTab().previousFileframes)
             {
-                var Text = item.displayname + (item.contentChanged ? " (modified)" : "");
-                Color MyColor = item.contentChanged ? Color.Green : Color.Black;
+                var itemText = item.displayname + (item.contentChanged ? " (modified)" : "");
+                Color itemColor = item.contentChanged ? Color.Green : Color.Black;
 
                 int counterCapture = counter;
                 ToolStripMenuItem ppitem = new ToolStripMenuItem()
                 {
                     Image = Properties.Resources.icons8_Back_16px,
                     Font = new Font("Segoe UI", 9, FontStyle.Regular),
-                    Text = Text,
-                    ForeColor = MyColor
+                    Text = itemText,
+                    ForeColor = itemColor
                 };
                 ppitem.Click += (object sender, EventArgs e) => { jumpToFileFrame(counterCapture); };
                 pplist.Add(ppitem);
@@ -417,16 +417,16 @@ namespace RalroZa
             GetCurrentTab().forwardFileframes.Reverse();
             foreach (FileFrame item in GetCurrentTab().forwardFileframes)
             {
-                var Text = item.displayname + (item.contentChanged ? " (modified)" : "");
-                Color MyColor = item.contentChanged ? Color.Green : Color.Black;
+                var itemText = item.displayname + (item.contentChanged ? " (modified)" : "");
+                Color itemColor = item.contentChanged ? Color.Green : Color.Black;
                 int counterCapture = counter;
 
                 ToolStripMenuItem tojumplistitem = new ToolStripMenuItem()
                 {
                     Image = Properties.Resources.icons8_Forward_16px,
                     Font = new Font("Segoe UI", 9, FontStyle.Regular),
-                    Text = Text,
-                    ForeColor = MyColor
+                    Text = itemText,
+                    ForeColor = itemColor
                 };
                 tojumplistitem.Click += (object sender, EventArgs e) => { jumpToFileFrame(counterCapture); };
                 tojumplist.Add(tojumplistitem);
@@ -501,8 +501,8 @@ namespace RalroZa
                     item.Click += (object sender, EventArgs e) =>
                     {
                         int selectionstart = GetCurrentRichTextBox().SelectionStart;
-                        string encodingtext = "";
-                        GetCurrentRichTextBox().SelectedText = File.ReadAllText(file, Helpers.DetectTextEncoding(file, out encodingtext, 0));
+                        string fileText = "";
+                        GetCurrentRichTextBox().SelectedText = File.ReadAllText(file, Helpers.DetectTextEncoding(file, out fileText, 0));
                         GetCurrentRichTextBox().SelectionStart = selectionstart;
                         doMarkup();
                     };
@@ -770,28 +770,28 @@ namespace RalroZa
             Console.WriteLine("zoomInOut() says hi()");
 
             RichTextBox rtb = GetCurrentRichTextBox();
-            var list = new List<float>() { (float)0.301, (float)0.5, (float)1, (float)1.3, (float)2 };
+            var zoomFactors = new List<float>() { 0.301f, 0.5f, 1f, 1.3f, 2f };
 
-            int ind = list.IndexOf(rtb.ZoomFactor);
+            int zoomIndex = zoomFactors.IndexOf(rtb.ZoomFactor);
 
             if (reverse)
             {
-                if (ind <= 0)
+                if (zoomIndex <= 0)
                 {
-                    rtb.ZoomFactor = list[list.Count - 1];
+                    rtb.ZoomFactor = zoomFactors[zoomFactors.Count - 1];
                     return;
                 }
-                rtb.ZoomFactor = list[ind - 1];
+                rtb.ZoomFactor = zoomFactors[zoomIndex - 1];
                 return;
             }
             else
             {
-                if (ind == list.Count - 1)
+                if (zoomIndex == zoomFactors.Count - 1)
                 {
-                    rtb.ZoomFactor = list[0];
+                    rtb.ZoomFactor = zoomFactors[0];
                     return;
                 }
-                rtb.ZoomFactor = list[ind + 1];
+                rtb.ZoomFactor = zoomFactors[zoomIndex + 1];
             }
         }
         private void zoomClick(object sender, EventArgs e)

@@ -444,7 +444,7 @@ namespace RalroZa
 				this.checkForUpdatesToolStripMenuItem.Click += busyHandler;
 			}
 
-			Version currentVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+			Version currentVersion = Assembly.GetExecutingAssembly().GetName().Version;
 
 			while (!Settings.Default.UpdatePending)
 			{
@@ -719,53 +719,53 @@ namespace RalroZa
 
 				int originalselectionStart = this.GetCurrentRichTextBox().SelectionStart;
 
-				int[] fromtolines = Tasks.getTaskBlockSize(this.GetCurrentRichTextBox(), this.GetCurrentRichTextBox().SelectionStart);
-				int fromline = this.GetCurrentRichTextBox().GetLineFromCharIndex(fromtolines[0]);
-				int toline = this.GetCurrentRichTextBox().GetLineFromCharIndex(fromtolines[1]);
+				int[] taskBlock = Tasks.getTaskBlockSize(this.GetCurrentRichTextBox(), this.GetCurrentRichTextBox().SelectionStart);
+				int fromline = this.GetCurrentRichTextBox().GetLineFromCharIndex(taskBlock[0]);
+				int toline = this.GetCurrentRichTextBox().GetLineFromCharIndex(taskBlock[1]);
 
 
 				int lineStart = this.GetCurrentRichTextBox().GetFirstCharIndexFromLine(fromline);
 				char[] adjictedicons = Tasks.tasksicons.Where(icon => icon != '■').ToArray();
-				int _taskCharIndex = this.GetCurrentRichTextBox().Find(adjictedicons, lineStart, lineStart + 1);
+				int taskCharIndex = this.GetCurrentRichTextBox().Find(adjictedicons, lineStart, lineStart + 1);
 
-				if (_taskCharIndex >= 0 && fromtolines[1] > 0) // a line that is no task gives the block 0, 0
+				if (taskCharIndex >= 0 && taskBlock[1] > 0) // a line that is no task gives the block 0, 0
 				{
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | Canceled"))
 					{
-						int doneIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Canceled", lineStart);
-						this.GetCurrentRichTextBox().Select(doneIndex, " | Canceled".Length);
+						int statusIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Canceled", lineStart);
+						this.GetCurrentRichTextBox().Select(statusIndex, " | Canceled".Length);
 						this.GetCurrentRichTextBox().SelectedText = "";
 					}
 
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | Started"))
 					{
-						int doneIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Started", lineStart);
-						this.GetCurrentRichTextBox().Select(doneIndex, " | Started".Length);
+						int statusIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Started", lineStart);
+						this.GetCurrentRichTextBox().Select(statusIndex, " | Started".Length);
 						this.GetCurrentRichTextBox().SelectedText = "";
 					}
 
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | Completed"))
 					{
-						int doneIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Completed", lineStart);
-						this.GetCurrentRichTextBox().Select(doneIndex, " | Completed".Length);
+						int statusIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Completed", lineStart);
+						this.GetCurrentRichTextBox().Select(statusIndex, " | Completed".Length);
 						this.GetCurrentRichTextBox().SelectedText = "";
 					}
 
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | On hold"))
 					{
-						int doneIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | On hold", lineStart);
-						this.GetCurrentRichTextBox().Select(doneIndex, " | On hold".Length);
+						int statusIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | On hold", lineStart);
+						this.GetCurrentRichTextBox().Select(statusIndex, " | On hold".Length);
 						this.GetCurrentRichTextBox().SelectedText = "";
 					}
 
 					if (this.GetCurrentRichTextBox().Lines[fromline].Contains(" | Awaiting"))
 					{
-						int doneIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", lineStart);
-						this.GetCurrentRichTextBox().Select(doneIndex, " | Awaiting".Length);
+						int statusIndex = this.GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", lineStart);
+						this.GetCurrentRichTextBox().Select(statusIndex, " | Awaiting".Length);
 						this.GetCurrentRichTextBox().SelectedText = "";
 					}
 
-					this.GetCurrentRichTextBox().Select(_taskCharIndex, 1);
+					this.GetCurrentRichTextBox().Select(taskCharIndex, 1);
 
 					this.GetCurrentRichTextBox().SelectedText = "■";
 					int currlinelenght = this.GetCurrentRichTextBox().Lines[fromline].Length;

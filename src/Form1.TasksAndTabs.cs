@@ -78,16 +78,16 @@ namespace RalroZa
                             }
                             if (GetCurrentRichTextBox().Lines[taskBlockStartLine].Contains(" | Awaiting"))
                             {
-                                int holdTextIndex = GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", taskLineStartIndex);
-                                GetCurrentRichTextBox().Select(holdTextIndex, 11);
+                                int awaitingTextIndex = GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", taskLineStartIndex);
+                                GetCurrentRichTextBox().Select(awaitingTextIndex, 11);
                                 GetCurrentRichTextBox().SelectedText = "";
                             }
 
                             GetCurrentRichTextBox().Select(taskSign, 1);
                             GetCurrentRichTextBox().SelectedText = "►";
 
-                            int startedlen = GetCurrentRichTextBox().Lines[taskBlockStartLine].Length;
-                            GetCurrentRichTextBox().SelectionStart = taskLineStartIndex + startedlen;
+                            int taskLineLength = GetCurrentRichTextBox().Lines[taskBlockStartLine].Length;
+                            GetCurrentRichTextBox().SelectionStart = taskLineStartIndex + taskLineLength;
                             GetCurrentRichTextBox().SelectedText = " | Awaiting";
 
                             string awaiting = taskAwaitControl.optionsCombobox.Text;
@@ -128,16 +128,16 @@ namespace RalroZa
                         }
                         if (GetCurrentRichTextBox().Lines[taskBlockStartLine].Contains(" | Awaiting"))
                         {
-                            int holdTextIndex = GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", taskLineStartIndex);
-                            GetCurrentRichTextBox().Select(holdTextIndex, 11);
+                            int awaitingTextIndex = GetCurrentRichTextBox().Text.IndexOf(" | Awaiting", taskLineStartIndex);
+                            GetCurrentRichTextBox().Select(awaitingTextIndex, 11);
                             GetCurrentRichTextBox().SelectedText = "";
                         }
 
                         GetCurrentRichTextBox().Select(taskSign, 1);
                         GetCurrentRichTextBox().SelectedText = "►";
 
-                        int startedlen = GetCurrentRichTextBox().Lines[taskBlockStartLine].Length;
-                        GetCurrentRichTextBox().SelectionStart = taskLineStartIndex + startedlen;
+                        int taskLineLength = GetCurrentRichTextBox().Lines[taskBlockStartLine].Length;
+                        GetCurrentRichTextBox().SelectionStart = taskLineStartIndex + taskLineLength;
                         GetCurrentRichTextBox().SelectedText = " | Awaiting";
                     }
                     GetCurrentRichTextBox().SelectionStart = valueToReturnTo;

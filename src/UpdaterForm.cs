@@ -54,14 +54,14 @@ namespace RalroZa
 				return;
 			}
 
-			Version currentVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+			Version currentVersion = Assembly.GetExecutingAssembly().GetName().Version;
 			Updater.UpdaterCode updateAvaliable = updater.CheckForUpdates(currentVersion);
 			e.Result = updateAvaliable;
 		}
 
 		private void updateCheckBackgroundworker_WorkDone(object sender, RunWorkerCompletedEventArgs e)
 		{
-			Version currentVersion = new Version(Assembly.GetExecutingAssembly().GetName().Version.ToString());
+			Version currentVersion = Assembly.GetExecutingAssembly().GetName().Version;
 
 			//Common installation code.
 			updateButton.Click -= cancelUpdateCheck;
