@@ -61,7 +61,7 @@ namespace RalroZa
             this.tableOfContentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.drawingToolStrip = new System.Windows.Forms.ToolStripMenuItem();
-            this.todolistToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.imageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileReferenceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.horizontalRuleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
@@ -666,7 +666,7 @@ namespace RalroZa
             this.tableOfContentsToolStripMenuItem,
             this.tableToolStripMenuItem,
             this.drawingToolStrip,
-            this.todolistToolStripMenuItem,
+            this.imageToolStripMenuItem,
             this.fileReferenceToolStripMenuItem,
             this.horizontalRuleToolStripMenuItem,
             this.toolStripSeparator12,
@@ -717,14 +717,14 @@ namespace RalroZa
             this.drawingToolStrip.ToolTipText = "Draw in ASCII...";
             this.drawingToolStrip.Click += new System.EventHandler(this.drawingToolStrip_Click);
             // 
-            // todolistToolStripMenuItem
+            // imageToolStripMenuItem
             // 
-            this.todolistToolStripMenuItem.Name = "todolistToolStripMenuItem";
-            this.todolistToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.I | System.Windows.Forms.Keys.Control)));
-            this.todolistToolStripMenuItem.Size = new System.Drawing.Size(218, 22);
-            this.todolistToolStripMenuItem.Text = "Image...";
-            this.todolistToolStripMenuItem.ToolTipText = "Insert an image, converted to ASCII on the fly.";
-            this.todolistToolStripMenuItem.Click += new System.EventHandler(this.todolistToolStripMenuItem_Click);
+            this.imageToolStripMenuItem.Name = "imageToolStripMenuItem";
+            this.imageToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.I | System.Windows.Forms.Keys.Control)));
+            this.imageToolStripMenuItem.Size = new System.Drawing.Size(218, 22);
+            this.imageToolStripMenuItem.Text = "Image...";
+            this.imageToolStripMenuItem.ToolTipText = "Insert an image, converted to ASCII on the fly.";
+            this.imageToolStripMenuItem.Click += new System.EventHandler(this.imageToolStripMenuItem_Click);
             // 
             // fileReferenceToolStripMenuItem
             // 

@@ -190,7 +190,7 @@ namespace RalroZa
             searchform.Focus();
         }
 
-        private void todolistToolStripMenuItem_Click(object sender, EventArgs e)
+        private void imageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog OpenFileDialog1 = new OpenFileDialog()
             {

@@ -47,7 +47,7 @@ namespace RalroZa
 		private ToolStripMenuItem insertToolStripMenuItem;
 		private ToolStripMenuItem helpToolStripMenuItem;
 		private ToolStripMenuItem tableToolStripMenuItem;
-		private ToolStripMenuItem todolistToolStripMenuItem;
+		private ToolStripMenuItem imageToolStripMenuItem;
 		private ToolStripStatusLabel currentlyOpenFileLabel;
 		private ToolStripMenuItem symbolsToolStripMenuItem;
 		private ToolStripMenuItem toolStripMenuItem2;
