@@ -179,15 +179,15 @@ namespace RalroZa
                 else
                 {
                     // We are within an existing table
-                    int[] block2 = getTableSize(currentRichTextBox.SelectionStart);
-                    if (block2[1] > 0)
+                    int[] tableBlock = getTableSize(currentRichTextBox.SelectionStart);
+                    if (tableBlock[1] > 0)
                     {
-                        if (currentRichTextBox.SelectionStart > block2[0])
+                        if (currentRichTextBox.SelectionStart > tableBlock[0])
                         {
                             addRowToolStripMenuItem_Click(sender, e);
-                            block2 = getTableSize(currentRichTextBox.SelectionStart);
+                            tableBlock = getTableSize(currentRichTextBox.SelectionStart);
                             // Place carret on row
-                            int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(currentRichTextBox.GetLineFromCharIndex(block2[1]) - 1) + GetCurrentRichTextBox().Lines[GetCurrentRichTextBox().GetLineFromCharIndex(block2[1])].Length - currentRichTextBox.Lines[currentRichTextBox.GetLineFromCharIndex(block2[1])].TrimStart().Length;
+                            int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(currentRichTextBox.GetLineFromCharIndex(tableBlock[1]) - 1) + GetCurrentRichTextBox().Lines[GetCurrentRichTextBox().GetLineFromCharIndex(tableBlock[1])].Length - currentRichTextBox.Lines[currentRichTextBox.GetLineFromCharIndex(tableBlock[1])].TrimStart().Length;
                             currentRichTextBox.SelectionStart = lineStart + 2;
                             e.Handled = true;
                             e.SuppressKeyPress = true;
@@ -200,7 +200,7 @@ namespace RalroZa
                         // Am I within an unordered list
                         int lineStart = currentRichTextBox.GetFirstCharIndexOfCurrentLine();
                         int lineNumber = currentRichTextBox.Text.Substring(0, lineStart).Count(c => c == '\n'); // the file's line: GetLineFromCharIndex counts wrapped lines on screen
-                        if ((currentRichTextBox.Lines[lineNumber].Trim())?.Length > 0)
+                        if (currentRichTextBox.Lines[lineNumber].Trim().Length > 0)
                         {
                             int numOfSpaces = currentRichTextBox.Lines[lineNumber].Length - (currentRichTextBox.Lines[lineNumber]).TrimStart().Length;
                             if (numOfSpaces > 1)
@@ -247,8 +247,8 @@ namespace RalroZa
             List<TableOfContentItem> tableOfContentItems = new List<TableOfContentItem>();
             foreach (var line in rtb.Lines)
             {
-                int numOfEqualsSign = line.Count<char>(c => c == '=');
-                int numOfMinusSign = line.Count<char>(c => c == '-');
+                int numOfEqualsSign = line.Count(c => c == '=');
+                int numOfMinusSign = line.Count(c => c == '-');
                 bool h1 = numOfEqualsSign > 0 && line.Length == numOfEqualsSign;
                 bool h2 = numOfMinusSign > 0 && line.Length == numOfMinusSign;
                 if (lineNumber > 0 && (h1 || h2))
@@ -489,21 +489,21 @@ namespace RalroZa
             Console.WriteLine("richTextBox1_SelectionChanged() says hi");
 
             JNoteTabPage tab = GetCurrentTab();
-            System.Windows.Forms.RichTextBox rtb1 = sender as System.Windows.Forms.RichTextBox;
+            System.Windows.Forms.RichTextBox rtb = sender as System.Windows.Forms.RichTextBox;
             UpdateUIMenuAndControls();
 
-            if (rtb1 != null && rtb1.SelectedText.Length == 0)
+            if (rtb != null && rtb.SelectedText.Length == 0)
             {
-                bool state = false;
+                bool handlersWereOn = false;
                 if (tab.textChangedEventHandlerOn)
                 {
                     TextChangedEventHandler(tab, false);
                     backgroundProcessingHandler(false);
-                    state = true;
+                    handlersWereOn = true;
                 };
-                rtb1.SelectionFont = tab.colorScheme.Font;
-                rtb1.SelectionColor = tab.colorScheme.ForeColor;
-                if (state)
+                rtb.SelectionFont = tab.colorScheme.Font;
+                rtb.SelectionColor = tab.colorScheme.ForeColor;
+                if (handlersWereOn)
                 {
                     TextChangedEventHandler(tab, true);
                     backgroundProcessingHandler(true);
@@ -632,11 +632,11 @@ namespace RalroZa
                 }
             };
 
-            int lineNumber2 = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.GetFirstCharIndexOfCurrentLine());
+            int taskLineNumber = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.GetFirstCharIndexOfCurrentLine());
 
             string taskText = "☐ Enter task name here";
 
-            if (currentRichTextBox.Lines.Length > 0 && currentRichTextBox.Lines[lineNumber2].Length > 0)
+            if (currentRichTextBox.Lines.Length > 0 && currentRichTextBox.Lines[taskLineNumber].Length > 0)
             {
                 taskText = "☐ ";
             }
@@ -645,10 +645,10 @@ namespace RalroZa
             currentRichTextBox.SelectedText = taskText;
 
             // Make sure that the task is positioned alone at it's line
-            if (currentRichTextBox.Lines.Length <= lineNumber2 + 1 || currentRichTextBox.Lines[lineNumber2 + 1].Length > 0)
+            if (currentRichTextBox.Lines.Length <= taskLineNumber + 1 || currentRichTextBox.Lines[taskLineNumber + 1].Length > 0)
             {
                 int lastPosition = currentRichTextBox.SelectionStart;
-                currentRichTextBox.SelectionStart = currentRichTextBox.GetFirstCharIndexOfCurrentLine() + currentRichTextBox.Lines[lineNumber2].Length;
+                currentRichTextBox.SelectionStart = currentRichTextBox.GetFirstCharIndexOfCurrentLine() + currentRichTextBox.Lines[taskLineNumber].Length;
                 currentRichTextBox.SelectedText = Environment.NewLine;
                 currentRichTextBox.SelectionStart = lastPosition;
             }
@@ -661,7 +661,7 @@ namespace RalroZa
 
             currentRichTextBox.SelectionStart = carret;
 
-            currentRichTextBox.Select(currentRichTextBox.GetFirstCharIndexOfCurrentLine() + 2, currentRichTextBox.Lines[lineNumber2].Length - 2);
+            currentRichTextBox.Select(currentRichTextBox.GetFirstCharIndexOfCurrentLine() + 2, currentRichTextBox.Lines[taskLineNumber].Length - 2);
 
             if (Tasks.isTask(currentRichTextBox, currentRichTextBox.SelectionStart))
             {
@@ -672,7 +672,7 @@ namespace RalroZa
         private void cancelTaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.RichTextBox currentRichTextBox = GetCurrentRichTextBox();
-            bool w = currentRichTextBox.WordWrap;
+            bool originalWordWrap = currentRichTextBox.WordWrap;
             currentRichTextBox.WordWrap = false;
             int carret = currentRichTextBox.SelectionStart;
             int[] block = Tasks.getTaskBlockSize(currentRichTextBox, currentRichTextBox.SelectionStart);
@@ -724,13 +724,13 @@ namespace RalroZa
                 }
                 currentRichTextBox.SelectionStart = carret;
             }
-            currentRichTextBox.WordWrap = w;
+            currentRichTextBox.WordWrap = originalWordWrap;
         }
 
         private void beginTaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.RichTextBox currentRichTextBox = GetCurrentRichTextBox();
-            bool w = currentRichTextBox.WordWrap;
+            bool originalWordWrap = currentRichTextBox.WordWrap;
             currentRichTextBox.WordWrap = false;
             int carret = currentRichTextBox.SelectionStart;
             int[] block = Tasks.getTaskBlockSize(currentRichTextBox, currentRichTextBox.SelectionStart);
@@ -740,14 +740,14 @@ namespace RalroZa
             int i = currentRichTextBox.Find(Tasks.tasksicons, lstart, lstart + 1);
             if (i >= 0 && block[1] > 0 && !currentRichTextBox.Lines[bstart].Contains(" | Started"))
             {
-                bool state = false;
+                bool resumed = false;
                 // Remove existing 'canceled' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | Canceled"))
                 {
                     int start = currentRichTextBox.Text.IndexOf(" | Canceled", lstart);
                     currentRichTextBox.Select(start, " | Canceled".Length);
                     currentRichTextBox.SelectedText = "";
-                    state = true;
+                    resumed = true;
                 }
                 // Remove existing 'completed' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | Completed"))
@@ -755,7 +755,7 @@ namespace RalroZa
                     int start = currentRichTextBox.Text.IndexOf(" | Completed", lstart);
                     currentRichTextBox.Select(start, " | Completed".Length);
                     currentRichTextBox.SelectedText = "";
-                    state = true;
+                    resumed = true;
                 }
                 // Remove existing 'on hold' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | On hold"))
@@ -763,7 +763,7 @@ namespace RalroZa
                     int start = currentRichTextBox.Text.IndexOf(" | On hold", lstart);
                     currentRichTextBox.Select(start, " | On hold".Length);
                     currentRichTextBox.SelectedText = "";
-                    state = true;
+                    resumed = true;
                 }
                 // Remove existing 'awaiting' potential attributes
                 if (currentRichTextBox.Lines[bstart].Contains(" | Awaiting"))
@@ -771,7 +771,7 @@ namespace RalroZa
                     int start = currentRichTextBox.Text.IndexOf(" | Awaiting", lstart);
                     currentRichTextBox.Select(start, " | Awaiting".Length);
                     currentRichTextBox.SelectedText = "";
-                    state = true;
+                    resumed = true;
                 }
                 // replace the state icon
                 currentRichTextBox.Select(i, 1);
@@ -780,7 +780,7 @@ namespace RalroZa
                 currentRichTextBox.SelectionStart = lstart + lineLength;
                 currentRichTextBox.SelectedText = " | Started";
                 // Append task signature
-                if (bend > bstart && state)
+                if (bend > bstart && resumed)
                 {
                     addCommentToTask(sender, e, "Task resumed.");
                 }
@@ -793,21 +793,21 @@ namespace RalroZa
                 }
             }
             currentRichTextBox.SelectionStart = carret;
-            currentRichTextBox.WordWrap = w;
+            currentRichTextBox.WordWrap = originalWordWrap;
         }
 
         private void endTaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.RichTextBox currentRichTextBox = GetCurrentRichTextBox();
-            bool w = currentRichTextBox.WordWrap;
+            bool originalWordWrap = currentRichTextBox.WordWrap;
             currentRichTextBox.WordWrap = false;
             int carret = currentRichTextBox.SelectionStart;
             int[] block = Tasks.getTaskBlockSize(currentRichTextBox, currentRichTextBox.SelectionStart);
             int bstart = currentRichTextBox.GetLineFromCharIndex(block[0]);
             int bend = currentRichTextBox.GetLineFromCharIndex(block[1]);
             int lstart = currentRichTextBox.GetFirstCharIndexFromLine(bstart);
-            char[] noCrossIcon = Tasks.tasksicons.Where(icon => icon != '√').ToArray();
-            int i = currentRichTextBox.Find(noCrossIcon, lstart, lstart + 1);
+            char[] notCompletedIcons = Tasks.tasksicons.Where(icon => icon != '√').ToArray();
+            int i = currentRichTextBox.Find(notCompletedIcons, lstart, lstart + 1);
             if (i >= 0 && block[1] > 0) // a line that is no task gives the block 0, 0
             {
                 // Remove existing 'canceled' potential attributes
@@ -857,7 +857,7 @@ namespace RalroZa
                 };
                 currentRichTextBox.SelectionStart = carret;
             }
-            currentRichTextBox.WordWrap = w;
+            currentRichTextBox.WordWrap = originalWordWrap;
         }
         #endregion Task dialogs
 
@@ -931,9 +931,9 @@ namespace RalroZa
                             positionsFromSL--;
                             if (isTableTop(line))
                             {
-                                int[] x = getTableSize(GetCurrentRichTextBox().GetFirstCharIndexFromLine(positionsFromSL));
-                                tableStart = x[0];
-                                tableEnd = x[1] + 1; // x[1] already ends one before the next line
+                                int[] enclosingTable = getTableSize(GetCurrentRichTextBox().GetFirstCharIndexFromLine(positionsFromSL));
+                                tableStart = enclosingTable[0];
+                                tableEnd = enclosingTable[1] + 1; // enclosingTable[1] already ends one before the next line
 
                                 break;
                             }
@@ -952,25 +952,25 @@ namespace RalroZa
         private int[] locateHeadline(string headline, string delimiter)
         {
             System.Windows.Forms.RichTextBox currentRichTextBox = GetCurrentRichTextBox();
-            int carrLine = 0;
-            List<int> delimLines = new List<int>();
+            int lineIndex = 0;
+            List<int> headlineLines = new List<int>();
 
             foreach (var line in currentRichTextBox.Lines)
             {
-                if ((line.Contains(headline)) && carrLine + 1 < currentRichTextBox.Lines.Length) // the last line has no line below it to underline it
+                if ((line.Contains(headline)) && lineIndex + 1 < currentRichTextBox.Lines.Length) // the last line has no line below it to underline it
                 {
-                    int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(carrLine + 1);
+                    int lineStart = currentRichTextBox.GetFirstCharIndexFromLine(lineIndex + 1);
                     currentRichTextBox.Select(lineStart, 3);
                     if (currentRichTextBox.SelectedText.Contains(delimiter + delimiter + delimiter))
                     {
-                        delimLines.Add(carrLine);
+                        headlineLines.Add(lineIndex);
                     }
                     currentRichTextBox.DeselectAll();
                 };
-                carrLine = carrLine + 1;
+                lineIndex = lineIndex + 1;
             };
 
-            return delimLines.ToArray();
+            return headlineLines.ToArray();
         }
 
         public void moveTask(string headline)
@@ -1028,8 +1028,8 @@ namespace RalroZa
                 currentRichTextBox.SelectedText = task;
 
                 // Is the next line empty, if not add a newline to make it seperate
-                int lineNumber2 = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.GetFirstCharIndexOfCurrentLine());
-                if (currentRichTextBox.Lines[lineNumber2 - 1].Length > 0)
+                int caretLineNumber = currentRichTextBox.GetLineFromCharIndex(currentRichTextBox.GetFirstCharIndexOfCurrentLine());
+                if (currentRichTextBox.Lines[caretLineNumber - 1].Length > 0)
                 {
                     currentRichTextBox.SelectedText = Environment.NewLine;
                 };
