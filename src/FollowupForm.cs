@@ -32,7 +32,7 @@ namespace RalroZa
             }
         }
 
-        private void Handle(bool postpone)
+        private void PostponeOrRemove(bool postpone)
         {
             if (followupListView.SelectedItems.Count == 0)
             {
@@ -71,12 +71,12 @@ namespace RalroZa
 
         private void postponeButton_Click(object sender, EventArgs e)
         {
-            Handle(true);
+            PostponeOrRemove(true);
         }
 
         private void removeButton_Click(object sender, EventArgs e)
         {
-            Handle(false);
+            PostponeOrRemove(false);
         }
 
         private void FollowupForm_KeyDown(object sender, KeyEventArgs e)

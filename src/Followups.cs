@@ -16,16 +16,16 @@ namespace RalroZa
         public static List<DocumentFollowup> GetAllFollowups(RichTextBox richTextBox)
         {
             List<DocumentFollowup> outList = new List<DocumentFollowup>();
-            int indexer = 0;
+            int lineNumber = 0;
             foreach (string line in richTextBox.Lines)
             {
                 var followup = GetFollowup(line, CultureInfo.CurrentCulture);
                 if (followup != null)
                 {
-                    followup.line = indexer;
+                    followup.line = lineNumber;
                     outList.Add(followup);
                 }
-                indexer++;
+                lineNumber++;
             }
 
             return outList;
@@ -46,9 +46,9 @@ namespace RalroZa
 
             int indexOfClosingPranthesis = Helpers.GetCorrespondingParenthesesIndex(followupSection, 0);
 
-            bool hasCulture = indexOfClosingPranthesis > 0;
+            bool hasClosingParenthesis = indexOfClosingPranthesis > 0;
 
-            if (hasCulture)
+            if (hasClosingParenthesis)
             {
                 if (followupSection.Substring(0, indexOfClosingPranthesis + 1).Count(c => c.Equals(')')) == 2)
                 {

@@ -83,24 +83,23 @@ namespace RalroZa
 
         private void hightlight()
         {
-            int e = 0;
+            int foundIndex = 0;
             do
             {
-                e = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, e, getSearchOptions()); // Mono's Find("") throws, .NET's finds nothing
-                if (e > -1)
+                foundIndex = searchInputTextbox.Text.Length == 0 ? -1 : parentText.Find(searchInputTextbox.Text, foundIndex, getSearchOptions()); // Mono's Find("") throws, .NET's finds nothing
+                if (foundIndex > -1)
                 {
                     //Select the word that we have found
                     //Highlight word
-                    parentText.Select(e, searchInputTextbox.Text.Length);
+                    parentText.Select(foundIndex, searchInputTextbox.Text.Length);
                     parentText.SelectionBackColor = highlightColor;
-                    e += 1;
+                    foundIndex += 1;
                 }
-            } while (e > 0);
+            } while (foundIndex > 0);
         }
 
         private void find()
         {
-            bool e = false;
             Action highlightAction = new Action(() =>
             {
                 try

@@ -13,7 +13,7 @@ namespace RalroZa
         public delegate FileFrame getFileFrame();
         public delegate void resetContentChanged(FileFrame file);
 
-        private getRichtextbox getText;
+        private getRichtextbox getTextBox;
         private newFileFrame newFile;
         private getFileFrame getFile;
         private resetContentChanged resetChanged;
@@ -22,7 +22,7 @@ namespace RalroZa
         public SearchForm(getRichtextbox getRichtextbox, newFileFrame newFileFrame, getFileFrame getFileFrame, Color highlight, resetContentChanged resetContentChanged)
         {
             InitializeComponent();
-            getText = getRichtextbox;
+            getTextBox = getRichtextbox;
             newFile = newFileFrame;
             getFile = getFileFrame;
             highlightColor = highlight;
@@ -47,41 +47,41 @@ namespace RalroZa
 
         private void nextButton_Click(object sender, EventArgs e)
         {
-            RichTextBox text = getText();
+            RichTextBox textBox = getTextBox();
             string term = searchInputTextbox.Text;
             if (term.Length == 0)
             {
                 return;
             }
-            int start = text.SelectionStart + text.SelectionLength;
-            int index = start < text.TextLength ? text.Find(term, start, getSearchOptions()) : -1;
+            int start = textBox.SelectionStart + textBox.SelectionLength;
+            int index = start < textBox.TextLength ? textBox.Find(term, start, getSearchOptions()) : -1;
             if (index < 0)
             {
-                index = text.Find(term, 0, getSearchOptions());
+                index = textBox.Find(term, 0, getSearchOptions());
             }
             if (index < 0)
             {
                 notFound("the document");
                 return;
             }
-            text.Select(index, term.Length);
-            text.ScrollToCaret();
+            textBox.Select(index, term.Length);
+            textBox.ScrollToCaret();
         }
 
         private void hightlightButton_Click(object sender, EventArgs e)
         {
-            RichTextBox text = getText();
+            RichTextBox textBox = getTextBox();
             string term = searchInputTextbox.Text;
-            int index = term.Length == 0 ? -1 : text.Find(term, 0, getSearchOptions());
+            int index = term.Length == 0 ? -1 : textBox.Find(term, 0, getSearchOptions());
             if (index < 0)
             {
                 notFound("the document");
             }
             while (index > -1)
             {
-                text.Select(index, term.Length);
-                text.SelectionBackColor = highlightColor;
-                index = index + 1 < text.TextLength ? text.Find(term, index + 1, getSearchOptions()) : -1;
+                textBox.Select(index, term.Length);
+                textBox.SelectionBackColor = highlightColor;
+                index = index + 1 < textBox.TextLength ? textBox.Find(term, index + 1, getSearchOptions()) : -1;
             }
         }
 
@@ -105,7 +105,7 @@ namespace RalroZa
                 return;
             }
             newFile("Search results for " + searchInputTextbox.Text);
-            getText().Lines = hits.ToArray();
+            getTextBox().Lines = hits.ToArray();
             resetChanged(getFile());
         }
 

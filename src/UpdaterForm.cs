@@ -111,7 +111,7 @@ namespace RalroZa
 				updateButton.Click += checkForUpdateClick;
 			}
 			//Code for when we cannot contact the update servers.
-			else if ((int)(Updater.UpdaterCode)e.Result == 0)
+			else if ((Updater.UpdaterCode)e.Result == 0)
 			{
 				changelogTextbox.Text = "The update servers could not be contacted." +
 										Environment.NewLine +

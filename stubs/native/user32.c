@@ -1,6 +1,6 @@
 /*
  * Stand-in for Windows' user32.dll, so that JNote runs where Windows is not the host.
- * It holds only the entry points JNote calls (src/.../RalroZa/SystemCalls.cs).
+ * It holds only the entry points JNote calls (src/SystemCalls.cs).
  * Mono's windows are not Win32 windows: there is no scroll state to read or write,
  * and bringing a window to the front is left to the X window manager.
  * Built into the output folder as libuser32.so by JNote.csproj.
