@@ -211,7 +211,7 @@ namespace RalroZa
             this.Text = "Search and replace";
             this.Activated += new System.EventHandler(this.EnteringForm);
             this.Deactivate += new System.EventHandler(this.LeavingForm);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SearchForm_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReplaceForm_KeyDown);
             this.descriptionPanel.ResumeLayout(false);
             this.descriptionPanel.PerformLayout();
             this.ResumeLayout(false);

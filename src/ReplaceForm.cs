@@ -161,7 +161,7 @@ namespace RalroZa
             }
         }
 
-        private void SearchForm_KeyDown(object sender, KeyEventArgs e)
+        private void ReplaceForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Modifiers == Keys.Control && (e.KeyCode == Keys.L || e.KeyCode == Keys.F))
             {

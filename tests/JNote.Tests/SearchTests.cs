@@ -98,7 +98,7 @@ namespace RalroZa.Tests
             replace = Application.OpenForms.OfType<ReplaceForm>().Last();
             JNote.Call(replace, "searchInputTexbox_KeyDown", replace.searchInputTextbox, new KeyEventArgs(Keys.A));
             replace.searchInputTextbox.Text = "a";
-            JNote.Call(replace, "SearchForm_KeyDown", replace, new KeyEventArgs(Keys.Alt | Keys.S));
+            JNote.Call(replace, "ReplaceForm_KeyDown", replace, new KeyEventArgs(Keys.Alt | Keys.S));
             Assert.Equal("a", JNote.Textbox(form).SelectedText);
             Press(replace, "replaceButton");
             Assert.Equal("ab a", JNote.Textbox(form).Text);
