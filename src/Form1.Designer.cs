@@ -1660,7 +1660,7 @@ namespace RalroZa
             this.inspectToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
             this.inspectToolStripMenuItem.Text = "Markup document";
             this.inspectToolStripMenuItem.ToolTipText = "Markup headlines and many other elements in the document";
-            this.inspectToolStripMenuItem.Click += new System.EventHandler(this.translateToolStripMenuItem_Click);
+            this.inspectToolStripMenuItem.Click += new System.EventHandler(this.markupToolStripMenuItem_Click);
             // 
             // toolStripSeparator9
             // 
@@ -1711,7 +1711,7 @@ namespace RalroZa
             this.markupToolStripMenuItem.Text = "\x9d";
             this.markupToolStripMenuItem.ToolTipText = "Click here to markup the document headlines, tasks and other elements. The short" +
     "cut is F12.";
-            this.markupToolStripMenuItem.Click += new System.EventHandler(this.translateToolStripMenuItem_Click);
+            this.markupToolStripMenuItem.Click += new System.EventHandler(this.markupToolStripMenuItem_Click);
             // 
             // zoomOutToolStripMenuItem
             // 

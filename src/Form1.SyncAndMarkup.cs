@@ -704,9 +704,9 @@ namespace RalroZa
             }
         }
 
-        private void translateToolStripMenuItem_Click(object sender, EventArgs e)
+        private void markupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Console.WriteLine("translateToolStripMenuItem_Click() says hi()");
+            Console.WriteLine("markupToolStripMenuItem_Click() says hi()");
 
             doMarkup();
             doCheckForExpiredFollowups();

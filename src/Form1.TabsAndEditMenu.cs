@@ -657,19 +657,19 @@ namespace RalroZa
 			};
 			paste.Click += new EventHandler(pasteToolStripMenuItem_Click);
 
-			ToolStripMenuItem translate = new ToolStripMenuItem()
+			ToolStripMenuItem markup = new ToolStripMenuItem()
 			{
 				Text = "Markup document",
 				Image = Resources.icons8_Design.ToBitmap()
 			};
-			translate.Click += new EventHandler(translateToolStripMenuItem_Click);
+			markup.Click += new EventHandler(markupToolStripMenuItem_Click);
 
-			ToolStripMenuItem configure = new ToolStripMenuItem()
+			ToolStripMenuItem changeColor = new ToolStripMenuItem()
 			{
 				Text = "Change color",
 				Image = Resources.icons8_Color_Wheel_2.ToBitmap()
 			};
-			configure.Click += new EventHandler(colorToolStripMenuItem_Click);
+			changeColor.Click += new EventHandler(colorToolStripMenuItem_Click);
 
 			int insertindex = this.RalroZaMenuStrip.Items.IndexOf(insertToolStripMenuItem);
 			insertToolStripMenuItem.Image = Resources.icons8_Add_Property.ToBitmap();
@@ -685,8 +685,8 @@ namespace RalroZa
 			cms.Items.Add(copy);
 			cms.Items.Add(paste);
 			cms.Items.Add(new ToolStripSeparator());
-			cms.Items.Add(translate);
-			cms.Items.Add(configure);
+			cms.Items.Add(markup);
+			cms.Items.Add(changeColor);
 
 			this.RalroZaMenuStrip.Items.Insert(insertindex, new ToolStripMenuItem("Insert") { Name = "inserttemp" });
 			this.RalroZaMenuStrip.Items.Insert(formatindex, new ToolStripMenuItem("Format") { Name = "formattemp" });
