@@ -174,7 +174,7 @@ namespace RalroZa
             this.newTabShortcutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.markupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoomOutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ïToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.encryptToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.insertTaskToolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
             this.closeTabMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -318,7 +318,7 @@ namespace RalroZa
             this.newTabShortcutMenuItem,
             this.markupToolStripMenuItem,
             this.zoomOutToolStripMenuItem,
-            this.ïToolStripMenuItem,
+            this.encryptToolStripMenuItem,
             this.insertTaskToolStripMenuItem12,
             this.closeTabMenuItem,
             this.helpToolStripMenuItem});
@@ -1724,14 +1724,14 @@ namespace RalroZa
             this.zoomOutToolStripMenuItem.Click += new System.EventHandler(this.zoomOutToolStripMenuItem_Click);
             this.zoomOutToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.zoomToolStripMenuItem_MouseDown);
             // 
-            // ïToolStripMenuItem
+            // encryptToolStripMenuItem
             // 
-            this.ïToolStripMenuItem.Font = new System.Drawing.Font("Webdings", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
-            this.ïToolStripMenuItem.Name = "ïToolStripMenuItem";
-            this.ïToolStripMenuItem.Size = new System.Drawing.Size(33, 23);
-            this.ïToolStripMenuItem.Text = "Ï";
-            this.ïToolStripMenuItem.ToolTipText = "Click here to encrypt the document with a powerful AES encryption.";
-            this.ïToolStripMenuItem.Click += new System.EventHandler(this.ÏToolStripMenuItem_Click);
+            this.encryptToolStripMenuItem.Font = new System.Drawing.Font("Webdings", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.encryptToolStripMenuItem.Name = "encryptToolStripMenuItem";
+            this.encryptToolStripMenuItem.Size = new System.Drawing.Size(33, 23);
+            this.encryptToolStripMenuItem.Text = "Ï";
+            this.encryptToolStripMenuItem.ToolTipText = "Click here to encrypt the document with a powerful AES encryption.";
+            this.encryptToolStripMenuItem.Click += new System.EventHandler(this.encryptToolStripMenuItem_Click);
             // 
             // insertTaskToolStripMenuItem12
             // 

@@ -236,7 +236,7 @@ namespace RalroZa
             MessageBox.Show("Execute selection is a PowerShell console is comming soon", "Not ready yet", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void ÏToolStripMenuItem_Click(object sender, EventArgs e)
+        private void encryptToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             MessageBox.Show("Encryption is comming to JNote very soon.", "Not ready yet", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -235,7 +235,7 @@ namespace RalroZa
 		private ToolStripMenuItem executeSelectionInPowerShellToolStripMenuItem;
 		private TabControl tabControl;
 		private ToolStripMenuItem newTabShortcutMenuItem;
-		private ToolStripMenuItem ïToolStripMenuItem;
+		private ToolStripMenuItem encryptToolStripMenuItem;
 
 		public Form1()
 		{
